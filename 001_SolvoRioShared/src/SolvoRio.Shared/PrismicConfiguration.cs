@@ -1,0 +1,17 @@
+using PriveNo.Shared.Configurations;
+
+namespace SolvoRio.Shared
+{
+    public class SolvoRioPrismicConfiguration : PrismicConfiguration
+    {
+        protected override string BaseUrl
+        {
+            get { return "https://festival-repo.prismic.example/api/v2"; }
+        }
+
+        protected override string AccessToken
+        {
+            get { return "PRISMIC_ACCESS_TOKEN"; }
+        }
+    }
+}

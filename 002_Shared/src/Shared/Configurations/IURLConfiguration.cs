@@ -1,0 +1,7 @@
+namespace PriveNo.Shared.Configurations
+{
+    public interface IURLConfiguration
+    {
+        string URL { get; }
+    }
+}

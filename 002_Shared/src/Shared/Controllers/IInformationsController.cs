@@ -1,0 +1,10 @@
+using PriveNo.Shared.PlatformControllers;
+
+namespace PriveNo.Shared.Controllers
+{
+    public interface IInformationsPlatformController : IBasePlatformController
+    {
+        void OpenCreditsPage();
+        void OpenShareAppPage();
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace PriveNo.Shared
+{
+    public enum ScheduleFilterType : uint
+    {
+        Date,
+        Type,
+        Place,
+        Free,
+        Favorite,
+        Alphabetic,
+        Year,
+    }
+}

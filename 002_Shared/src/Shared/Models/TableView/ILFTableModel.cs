@@ -1,0 +1,7 @@
+namespace PriveNo.Shared.Models.TableView
+{
+    public interface ILFTableModel
+    {
+        LFTableSectionModel[] Sections { get; }
+    }
+}

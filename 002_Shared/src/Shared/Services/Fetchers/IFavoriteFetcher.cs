@@ -1,0 +1,7 @@
+namespace PriveNo.Shared.Services.Fetchers
+{
+    public interface IFavoriteFetcher
+    {
+        bool FetchById(string id);
+    }
+}

@@ -1,0 +1,7 @@
+namespace PriveNo.Shared.Theme
+{
+    public interface ILFString
+    {
+        string Value { get; }
+    }
+}
