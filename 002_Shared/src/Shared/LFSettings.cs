@@ -6,7 +6,6 @@ using PriveNo.Shared.Models;
 using MonkeyCache.FileStore;
 using PriveNo.Shared.Util;
 using Newtonsoft.Json.Linq;
-using Android.Views.InputMethods;
 using PriveNo.Shared.Services.Persistence;
 using PriveNo.Shared.Services;
 using Android.Content;

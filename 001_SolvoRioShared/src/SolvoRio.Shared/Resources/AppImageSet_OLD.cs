@@ -47,7 +47,7 @@ namespace SolvoRio.Shared.Resources
 				case SocialMediaType.Soundcloud: return SoundcloudIcon;
 				case SocialMediaType.TikTok: return TikTokIcon;
 				case SocialMediaType.Snapchat: return SnapchatIcon;
-				case SocialMediaType.WebSite:
+				case SocialMediaType.Other:
 				default: return WebSiteIcon;
 			}
 		}

@@ -7,7 +7,6 @@ using Android.Util;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using AndroidX.AppCompat.App;
 using PriveNo.Shared.PlatformControllers;
 using PriveNo.Shared.Theme.Pages;
 using PriveNo.Shared.Theme.Widgets;

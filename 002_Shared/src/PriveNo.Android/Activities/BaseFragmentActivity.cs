@@ -1,8 +1,6 @@
 using System;
-using AndroidX.AppCompat.App;
 using AndroidX.Fragment.App;
 using PriveNo.Droid.Controllers;
-using PriveNo.Shared.CustomViews;
 using PriveNo.Shared.PlatformControllers;
 using PriveNo.Shared.Theme;
 using PriveNo.Shared.Theme.App;

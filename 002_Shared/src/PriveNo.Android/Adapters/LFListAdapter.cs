@@ -11,7 +11,6 @@ using PriveNo.Shared.Theme.App;
 using PriveNo.Droid.Views.Cells;
 using Android.Views;
 using System.Linq;
-using MonkeyCache;
 using MonkeyCache.FileStore;
 using Orientation = Android.Widget.Orientation;
 using System.Diagnostics.CodeAnalysis;

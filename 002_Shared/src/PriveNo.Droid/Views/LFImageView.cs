@@ -9,13 +9,8 @@ using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Util;
 using Android.Widget;
-using Android.Provider;
 using Android.Graphics;
-using Android.Media;
-using Android.Graphics.Drawables.Shapes;
-using AndroidX.Core.Graphics.Drawable;
 using Android.OS;
-using System.Diagnostics;
 using Android.App;
 using Android.Views;
 using PriveNo.Shared.Theme.Widgets;
@@ -98,7 +93,7 @@ namespace PriveNo.Droid.Views
                     break;
             }
         }
-        public void SetHidden(bool hidden)
+        public void SetHidden(bool hidden = true)
         {
             Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
         }

@@ -8,7 +8,6 @@ using static Android.Views.ViewGroup;
 
 using PriveNo.Shared.Theme.Widgets;
 using System.Drawing;
-using PriveNo.Droid.Theme.Widgets;
 using PriveNo.Shared.Theme;
 using Android.Views;
 

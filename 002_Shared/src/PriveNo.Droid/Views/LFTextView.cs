@@ -123,7 +123,7 @@ namespace PriveNo.Droid.Views
             SetBackgroundColor(color.Color);
         }
 
-        public void SetHidden(bool hidden)
+        public void SetHidden(bool hidden = true)
         {
             Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
         }

@@ -6,16 +6,10 @@ using PriveNo.Shared.Models;
 using PriveNo.Shared.PlatformControllers;
 using PriveNo.Shared.Services;
 using PriveNo.Shared.Theme.App;
-using PriveNo.Shared.Theme.Factories;
 using PriveNo.Shared.Theme.Pages;
 
 namespace PriveNo.Shared.Controllers
 {
-    public interface IMapController : IBaseController<IMapPageTheme, IMapPlatformController>
-	{
-
-    }
-
     public class MapController : BaseController<IMapPageTheme, IMapPlatformController>, IMapController
     {
         Map Map = new Map();

@@ -4,11 +4,6 @@ using PriveNo.Shared.Theme.Pages;
 
 namespace PriveNo.Shared.Controllers
 {
-    public interface IScheduleDetailController<T> : IBaseController<IScheduleDetailPageTheme, IScheduleDetailPlatformController> where T : IShow
-    {
-        public T Show { get; }
-    }
-
     public abstract class ScheduleDetailController<T> : BaseController<IScheduleDetailPageTheme, IScheduleDetailPlatformController>, IScheduleDetailController<T> where T : IShow
 	{
         public override string PageId => "ScheduleDetail";

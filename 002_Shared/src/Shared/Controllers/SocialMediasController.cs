@@ -4,12 +4,6 @@ using PriveNo.Shared.PlatformControllers;
 
 namespace PriveNo.Shared.Controllers
 {
-    public interface ISocialMediasController : IBaseController<ISocialMediasPageTheme, ISocialMediasPlatformController>
-    {
-
-    }
-
-
     public abstract class SocialMediasController : BaseController<ISocialMediasPageTheme, ISocialMediasPlatformController>, ISocialMediasController
     {
 

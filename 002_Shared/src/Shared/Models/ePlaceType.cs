@@ -14,6 +14,12 @@ namespace PriveNo.Shared.Models
         Lodging = 8,
         Recharge = 9,
         Shuttle = 10,
+        Red = 11,
+        Yellow = 12,
+        Green = 13,
+        Blue = 14,
+        DarkBlue = 15,
+        SuperFan = 16,
 
         Unknown = 255
     }

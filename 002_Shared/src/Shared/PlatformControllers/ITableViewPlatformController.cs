@@ -8,4 +8,8 @@ namespace PriveNo.Shared.PlatformControllers
     {
         void ModelUpdated(ILFTableModel model);
     }
+
+    public interface INewsPlatformController : ITableViewPlatformController
+    {
+    }
 }

@@ -6,5 +6,8 @@ namespace PriveNo.Shared.Theme
     {
         public string Path { get; }
         public Stream GetStream();
+        Android.Graphics.Drawables.Drawable Drawable { get; }
+        Android.Graphics.Bitmap Bitmap(int ratio);
+        bool IsEmpty();
     }
 }

@@ -3,6 +3,20 @@ using PriveNo.Shared.Theme.Widgets;
 
 namespace PriveNo.Shared.Models.TableView
 {
+    public class CellModel
+    {
+        public ILFColor BackgroundColor { get; set; } = LFColor.Clear;
+        public System.Action OnSelection { get; set; }
+        public virtual float Height { get; protected set; }
+
+        public CellModel() { }
+
+        public CellModel(System.Action onSelection)
+        {
+            this.OnSelection = onSelection;
+        }
+    }
+
     public class ImageCellModel : CellModel
     {
         public readonly ILFImageViewTheme ImageViewTheme;

@@ -15,6 +15,8 @@ namespace PriveNo.Shared.Theme
 
         public bool IsEmpty() => Data == null || Data.Length == 0;
 
+        public System.IO.Stream GetStream() => new System.IO.MemoryStream(Data ?? new byte[0]);
+
         public Android.Graphics.Drawables.Drawable Drawable
         {
             get

@@ -1,0 +1,9 @@
+using PriveNo.Shared.Models;
+
+namespace SolvoRio.Shared.Services;
+
+public interface IScheduleFetcher
+{
+    ISchedule? FetchCache();
+    Task<ISchedule?> Fetch(bool force = false);
+}

@@ -1,0 +1,8 @@
+namespace PriveNo.Shared
+{
+    public enum eLanguage
+    {
+        French,
+        English
+    }
+}

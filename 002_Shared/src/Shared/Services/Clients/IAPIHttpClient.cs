@@ -1,0 +1,10 @@
+namespace PriveNo.Shared.Services.Clients
+{
+    public interface IAPIHttpClient : ICachedHttpClient
+    {
+    }
+
+    public interface IWebAPIHttpClient : ICachedHttpClient
+    {
+    }
+}

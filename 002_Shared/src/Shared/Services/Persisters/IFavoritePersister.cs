@@ -1,0 +1,7 @@
+namespace PriveNo.Shared.Services.Persisters
+{
+    public interface IFavoritePersister
+    {
+        void Persist(string id, bool isFavorite);
+    }
+}

@@ -1,0 +1,9 @@
+namespace PriveNo.Shared.Util
+{
+    public interface ITimer
+    {
+        double Interval { get; }
+        bool AutoReset { get; }
+        void Start();
+    }
+}

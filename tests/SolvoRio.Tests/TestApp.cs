@@ -1,0 +1,51 @@
+using Android.Runtime;
+using PriveNo.Shared.Models;
+using PriveNo.Shared.Models.Prismic;
+using SolvoRio.Droid;
+using SolvoRio.Shared.Models;
+
+namespace SolvoRio.Tests;
+
+/// <summary>Tests that start the app or touch its singletons share this collection: none run in parallel.</summary>
+[CollectionDefinition("App", DisableParallelization = true)]
+public class AppCollection { }
+
+public static class TestApp
+{
+    private static readonly object Lock = new();
+    private static bool Started;
+
+    /// <summary>Points HOME at a new temporary folder and starts the app as Android does: VELRILIOApplication.OnCreate.</summary>
+    public static void Start()
+    {
+        lock (Lock)
+        {
+            if (Started) return;
+            var home = Directory.CreateTempSubdirectory("solvorio-home").FullName;
+            Directory.CreateDirectory(Path.Combine(home, "Documents"));
+            Environment.SetEnvironmentVariable("HOME", home);
+            new VELRILIOApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();
+            Started = true;
+        }
+    }
+
+    public static int FreePort()
+    {
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    public static JsonDataText[] Text(string text) => new[] { new JsonDataText { Type = "paragraph", Text = text } };
+
+    public static AppShow Show(string id, string name, string date, IPlace place, bool free = false)
+    {
+        var artist = new AppArtist(new JsonArtist { Id = "a-" + id, Data = new JsonArtistData { Name = Text(name), SocialMedias = new JsonDataLinkList[0] } });
+        var json = new JsonShow { Id = id, Data = new JsonShowData { Title = Text(name), Date = date, IsFree = free, Artist = new ReferenceJsonData { Id = artist.Id }, Place = new ReferenceJsonData { Id = place.Id } } };
+        return new AppShow(artist, place, new PrismicShow(json));
+    }
+
+    public static Place Place(string id, string name) => new Place { Id = id, Name = name, Type = ePlaceType.Scene };
+}
