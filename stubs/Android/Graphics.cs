@@ -67,7 +67,7 @@ namespace Android.Graphics
             using var memory = new MemoryStream();
             stream.CopyTo(memory);
             var bitmap = DecodeByteArray(memory.ToArray(), 0, (int)memory.Length);
-            if (bitmap != null && stream is FileStream file) bitmap.Source = Path.GetFileName(file.Name);
+            if (bitmap != null && stream is FileStream file) bitmap.Source = Path.GetRelativePath(Path.Combine(Android.App.Host.AppDirectory, "Assets"), file.Name);
             return bitmap;
         }
 

@@ -20,6 +20,13 @@ namespace Android.App
         private static readonly Thread UiThread;
         private static int Pending;
         private static int RequestsInFlight;
+        private static int AppThreads;
+        private static readonly AsyncLocal<object> AppWork = new(change =>
+        {
+            if (!change.ThreadContextChanged) return;
+            if (change.CurrentValue != null && change.PreviousValue == null) Interlocked.Increment(ref AppThreads);
+            if (change.CurrentValue == null && change.PreviousValue != null) Interlocked.Decrement(ref AppThreads);
+        });
 
         static Host()
         {
@@ -27,6 +34,7 @@ namespace Android.App
             UiThread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(SynchronizationContext);
+                AppWork.Value = "app";
                 foreach (var action in Queue.GetConsumingEnumerable())
                 {
                     try { action(); }
@@ -62,16 +70,18 @@ namespace Android.App
             if (error != null) throw error;
         }
 
-        /// <summary>Waits until the UI queue is empty and no HTTP request is in flight for a short quiet time.</summary>
+        /// <summary>Waits until the UI queue is empty, no HTTP request is in flight and no thread runs the app's work
+        /// (work started from the UI thread carries its execution context), for a short quiet time.</summary>
         public static bool WaitIdle(TimeSpan limit)
         {
             var watch = Stopwatch.StartNew();
             var quietSince = watch.Elapsed;
             while (watch.Elapsed < limit)
             {
-                if (Volatile.Read(ref Pending) > 0 || Volatile.Read(ref RequestsInFlight) > 0) quietSince = watch.Elapsed;
-                else if (watch.Elapsed - quietSince > TimeSpan.FromMilliseconds(300)) return true;
-                Thread.Sleep(20);
+                if (Volatile.Read(ref Pending) > 0 || Volatile.Read(ref RequestsInFlight) > 0 || Volatile.Read(ref AppThreads) > 0 || ThreadPool.PendingWorkItemCount > 0)
+                    quietSince = watch.Elapsed;
+                else if (watch.Elapsed - quietSince > TimeSpan.FromMilliseconds(200)) return true;
+                Thread.Sleep(10);
             }
             return false;
         }

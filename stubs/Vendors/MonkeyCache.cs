@@ -15,7 +15,7 @@ namespace MonkeyCache.FileStore
         {
             get
             {
-                var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ApplicationId, "cache");
+                var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), ApplicationId, "cache");
                 Directory.CreateDirectory(folder);
                 return folder;
             }

@@ -1,4 +1,4 @@
-using Android.Runtime;
+using Device;
 using PriveNo.Shared.Models;
 using PriveNo.Shared.Models.Prismic;
 using SolvoRio.Droid;
@@ -12,22 +12,13 @@ public class AppCollection { }
 
 public static class TestApp
 {
-    private static readonly object Lock = new();
-    private static bool Started;
+    private static readonly string Home = Directory.CreateTempSubdirectory("solvorio-home").FullName;
+    private static Phone Phone;
 
-    /// <summary>Points HOME at a new temporary folder and starts the app as Android does: VELRILIOApplication.OnCreate.</summary>
-    public static void Start()
-    {
-        lock (Lock)
-        {
-            if (Started) return;
-            var home = Directory.CreateTempSubdirectory("solvorio-home").FullName;
-            Directory.CreateDirectory(Path.Combine(home, "Documents"));
-            Environment.SetEnvironmentVariable("HOME", home);
-            new VELRILIOApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();
-            Started = true;
-        }
-    }
+    /// <summary>Starts the app on the phone from its launcher, its data folder (HOME) a temporary one.</summary>
+    public static Phone Restart() => Phone = Phone.Start(typeof(VELRILIOApplication).Assembly, Home);
+
+    public static Phone Start() => Phone ?? Restart();
 
     public static int FreePort()
     {

@@ -88,7 +88,7 @@ namespace SolvoRio.Shared.Pages
                 try
                 {
                     client.DefaultRequestHeaders.CacheControl = new CacheControlHeaderValue() { NoCache = true, NoStore = true };
-                    var response = await client.GetAsync("https://app-status.example/festival/data.json");
+                    var response = await client.GetAsync(Environment.GetEnvironmentVariable("APP_STATUS_URL") ?? "https://app-status.example/festival/data.json");
 
                     if (response.IsSuccessStatusCode)
                     {
