@@ -1,6 +1,3 @@
-using System.Net;
-using System.Text;
-
 namespace SolvoRio.Tests;
 
 [Collection("App")]
@@ -20,20 +17,8 @@ public class StartTests
     [Fact]
     public void AppDisabledByItsStatus_ShowsTheAlert_AndOkClosesTheApp()
     {
-        var port = TestApp.FreePort();
-        using var listener = new HttpListener();
-        listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-        listener.Start();
-        _ = Task.Run(async () =>
-        {
-            while (listener.IsListening)
-            {
-                var context = await listener.GetContextAsync();
-                await context.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes("{\"appEnable\": false}"));
-                context.Response.Close();
-            }
-        });
-        Environment.SetEnvironmentVariable("APP_STATUS_URL", $"http://127.0.0.1:{port}/festival/data.json");
+        var status = Path.Combine(TestApp.Data, "festival", "data.json");
+        File.WriteAllText(status, "{\"appEnable\": false}");
         try
         {
             var phone = TestApp.Restart();
@@ -43,7 +28,7 @@ public class StartTests
         }
         finally
         {
-            Environment.SetEnvironmentVariable("APP_STATUS_URL", null);
+            File.WriteAllText(status, "{\"appEnable\": true}");
         }
     }
 }

@@ -1,4 +1,5 @@
 using Device;
+using Prismic;
 using PriveNo.Shared.Models;
 using PriveNo.Shared.Models.Prismic;
 using SolvoRio.Droid;
@@ -13,10 +14,31 @@ public class AppCollection { }
 public static class TestApp
 {
     private static readonly string Home = Directory.CreateTempSubdirectory("solvorio-home").FullName;
+    /// <summary>The data folder of the Prismic stand-in that the app is pointed at (PRISMIC_API_URL, APP_STATUS_URL).</summary>
+    public static readonly string Data = Directory.CreateTempSubdirectory("solvorio-prismic").FullName;
+    public static readonly PrismicServer Server = StartServer();
     private static Phone Phone;
 
+    private static PrismicServer StartServer()
+    {
+        Directory.CreateDirectory(Path.Combine(Data, "documents"));
+        Directory.CreateDirectory(Path.Combine(Data, "festival"));
+        File.WriteAllText(Path.Combine(Data, "festival", "data.json"), "{\"appEnable\": true}");
+        var server = new PrismicServer(FreePort(), Data);
+        Environment.SetEnvironmentVariable("PRISMIC_API_URL", server.ApiUrl);
+        Environment.SetEnvironmentVariable("APP_STATUS_URL", server.BaseUrl + "/festival/data.json");
+        return server;
+    }
+
+    /// <summary>Writes Prismic documents (a JSON array, ' for ") into the stand-in's data folder.</summary>
+    public static void Documents(string file, string json) => File.WriteAllText(Path.Combine(Data, "documents", file + ".json"), json.Replace('\'', '"'));
+
     /// <summary>Starts the app on the phone from its launcher, its data folder (HOME) a temporary one.</summary>
-    public static Phone Restart() => Phone = Phone.Start(typeof(VELRILIOApplication).Assembly, Home);
+    public static Phone Restart()
+    {
+        Assert.NotNull(Server);
+        return Phone = Phone.Start(typeof(VELRILIOApplication).Assembly, Home);
+    }
 
     public static Phone Start() => Phone ?? Restart();
 

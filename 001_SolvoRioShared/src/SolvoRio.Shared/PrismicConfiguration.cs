@@ -6,7 +6,7 @@ namespace SolvoRio.Shared
     {
         protected override string BaseUrl
         {
-            get { return "https://festival-repo.prismic.example/api/v2"; }
+            get { return Environment.GetEnvironmentVariable("PRISMIC_API_URL") ?? "https://festival-repo.prismic.example/api/v2"; }
         }
 
         protected override string AccessToken

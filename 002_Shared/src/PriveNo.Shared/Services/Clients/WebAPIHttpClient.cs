@@ -7,8 +7,11 @@ namespace PriveNo.Shared.Services.Clients
 {
     public class WebAPIHttpClient : CachedHttpClient, IWebAPIHttpClient
     {
-        public WebAPIHttpClient(IURLConfiguration configuration) : base(configuration.URL)
+        private readonly IURLConfiguration Configuration;
+
+        public WebAPIHttpClient(IURLConfiguration configuration) : base("")
         {
+            Configuration = configuration;
         }
 
         public override async Task<IResponse> Get(string documentType, ICacheService cacheService)
@@ -18,7 +21,7 @@ namespace PriveNo.Shared.Services.Clients
 
         private string BuildQuery(string documentType)
         {
-            return "&q=%5B%5Bat(document.type%2C%22" + documentType + "%22)%5D%5D&pageSize=100";
+            return Configuration.URL + "&q=%5B%5Bat(document.type%2C%22" + documentType + "%22)%5D%5D&pageSize=100";
         }
     }
 }
