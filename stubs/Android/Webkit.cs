@@ -60,11 +60,11 @@ namespace Android.Webkit
             Loaded(Url);
         }
 
-        private void Loaded(string url)
+        private void Loaded(string url) => Android.App.Host.Post(() =>
         {
             Client.OnPageStarted(this, url, null);
             Client.OnPageFinished(this, url);
-        }
+        });
 
         public void EvaluateJavascript(string script, IValueCallback callback) => callback?.OnReceiveValue(null);
         public void OnResume() => Paused = false;

@@ -1,5 +1,7 @@
 using Device;
 using Prismic;
+using System.Reflection;
+using SolvoRio.Shared;
 using PriveNo.Shared.Models;
 using PriveNo.Shared.Models.Prismic;
 using SolvoRio.Droid;
@@ -13,7 +15,6 @@ public class AppCollection { }
 
 public static class TestApp
 {
-    private static readonly string Home = Directory.CreateTempSubdirectory("solvorio-home").FullName;
     /// <summary>The data folder of the Prismic stand-in that the app is pointed at (PRISMIC_API_URL, APP_STATUS_URL).</summary>
     public static readonly string Data = Directory.CreateTempSubdirectory("solvorio-prismic").FullName;
     public static readonly PrismicServer Server = StartServer();
@@ -33,14 +34,21 @@ public static class TestApp
     /// <summary>Writes Prismic documents (a JSON array, ' for ") into the stand-in's data folder.</summary>
     public static void Documents(string file, string json) => File.WriteAllText(Path.Combine(Data, "documents", file + ".json"), json.Replace('\'', '"'));
 
-    /// <summary>Starts the app on the phone from its launcher, its data folder (HOME) a temporary one.</summary>
+    /// <summary>Installs the app anew (its data folder, HOME, a new temporary one) and starts it on the phone from its launcher.</summary>
     public static Phone Restart()
     {
         Assert.NotNull(Server);
-        return Phone = Phone.Start(typeof(VELRILIOApplication).Assembly, Home);
+        // a new app process: the service factory singleton is made anew from the new configuration
+        typeof(AppServiceFactory).GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        return Phone = Phone.Start(typeof(VELRILIOApplication).Assembly, Directory.CreateTempSubdirectory("solvorio-home").FullName);
     }
 
     public static Phone Start() => Phone ?? Restart();
+
+    /// <summary>The texts on screen of the views with these ids, in screen order.</summary>
+    public static string[] Texts(string screen, params string[] ids) => screen.Split('\n')
+        .Select(line => System.Text.RegularExpressions.Regex.Match(line, "#(\\w+) \"(.*)\""))
+        .Where(m => m.Success && ids.Contains(m.Groups[1].Value)).Select(m => m.Groups[2].Value).ToArray();
 
     public static int FreePort()
     {

@@ -29,7 +29,7 @@ namespace SolvoRio.Droid
 			return reader.ReadToEnd();
 		}
 
-		public void Button1Pressed() { }
+		public void Button1Pressed() => StartActivity(typeof(ScheduleActivity));
 		public void Button2Pressed() { }
 		public void Button3Pressed() { }
 		public void Button4Pressed() { }
