@@ -30,11 +30,11 @@ namespace SolvoRio.Droid
 		}
 
 		public void Button1Pressed() => StartActivity(typeof(ScheduleActivity));
-		public void Button2Pressed() { }
+		public void Button2Pressed() => StartActivity(typeof(NewsActivity));
 		public void Button3Pressed() { }
 		public void Button4Pressed() { }
-		public void Button5Pressed() { }
-		public void Button6Pressed() { }
+		public void Button5Pressed() => StartActivity(typeof(DomeActivity));
+		public void Button6Pressed() => StartActivity(typeof(AppInformationsActivity));
 		public void Button7Pressed() { }
 		public void Button8Pressed() { }
 		public void Button9Pressed() { }

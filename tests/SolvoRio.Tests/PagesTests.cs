@@ -1,0 +1,57 @@
+namespace SolvoRio.Tests;
+
+[Collection("App")]
+public class PagesTests
+{
+    [Fact]
+    public void News_NewestFirst_ALinkOpensInTheWebPage_APdfThroughTheViewer()
+    {
+        TestApp.Documents("news", "[{'id':'n1','type':'news','first_publication_date':'2030-05-02T09:05:00+0000','data':{'title':[{'text':'Plan du site'}],'text':[{'text':'Le plan en PDF.'}],'link':{'url':'https://festival.example/plan.pdf'}}},"
+            + "{'id':'n2','type':'news','first_publication_date':'2030-06-20T14:30:00+0000','data':{'title':[{'text':'Horaire en ligne'}],'text':[{'text':'Consultez-le.'}]}}]");
+        var phone = TestApp.Restart();
+
+        var news = phone.Execute("tap NOUVELLES");
+        Assert.Equal(new[] { "Horaire en ligne", "Plan du site" }, TestApp.Texts(news, "newsCellTitleTextView"));
+        Assert.Equal("== NewsActivity", phone.Execute("tap Horaire en ligne").Split('\n')[0]);
+
+        Assert.Contains("web: http://docs.google.com/gview?embedded=true&url=https://festival.example/plan.pdf", phone.Execute("tap Plan du site"));
+        Assert.Equal("== NewsActivity", phone.Execute("back").Split('\n')[0]);
+    }
+
+    [Fact]
+    public void ZoneDEcoute_ShowsThePlaylistInTheTemplate()
+    {
+        TestApp.Documents("spotify", "[{'id':'sp','type':'spotify','data':{'link':{'url':'https://open.spotify.com/playlist/37i9dQZF1?si=abc'}}}]");
+        var page = TestApp.Restart().Execute("tap ZONE D'ÉCOUTE");
+
+        Assert.StartsWith("== WebActivity", page);
+        Assert.Contains("src=\"https://open.spotify.com/embed/playlist/37i9dQZF1\"", page);
+        Assert.Contains("background-color: #E8BC20;", page);
+    }
+
+    [Fact]
+    public void Dome_ShowsItsTextAndBothImages()
+    {
+        Directory.CreateDirectory(Path.Combine(TestApp.Data, "images"));
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "Assets", "images", "placeholder.png"), Path.Combine(TestApp.Data, "images", "dome.png"), true);
+        TestApp.Documents("dome", "[{'id':'d','type':'dome','data':{'text':[{'text':'Le Dôme.'},{'text':'Entrée libre.'}],'images':["
+            + "{'image':{'url':'/images/dome.png','dimensions':{'width':1,'height':1}}},{'image':{'url':'/images/dome.png?2','dimensions':{'width':1,'height':1}}}]}}]");
+
+        var dome = TestApp.Restart().Execute("tap DÔME");
+
+        Assert.Contains("#textCellTextView \"Le Dôme.\\n\\nEntrée libre.\"", dome);
+        Assert.Equal(2, dome.Split('\n').Count(line => line.Contains("#imageCellImageView image: png 1x1")));
+    }
+
+    [Fact]
+    public void Infos_ARowOpensItsUrl_CreditsShowTheManifestVersion()
+    {
+        var phone = TestApp.Restart();
+        phone.Execute("tap INFOS");
+
+        Assert.Contains("web: https://www.festival.example/le-festival/partenaires/", phone.Execute("tap Partenaires"));
+        phone.Execute("back");
+        var credits = phone.Execute("tap Crédits");
+        Assert.Equal(new[] { "Version 2.3.0", "Build 12", "Lib 1.0.0.0", "Développeur", "Alex Martin" }, TestApp.Texts(credits, "textCellTextView"));
+    }
+}
