@@ -143,6 +143,11 @@ public class Phone
         if (view is CompoundButton toggle) line.Append(toggle.Checked ? " [on]" : " [off]");
         if (view is ImageView image && image.Drawable is BitmapDrawable bitmap) line.Append(" image: " + bitmap.Description);
         if (view is WebView web && web.Url != null) line.Append(" web: " + (web.Data == null ? web.Url : Flat(web.Data)));
+        if (view is Android.Gms.Maps.MapView map)
+        {
+            line.Append(map.Map.MapType == Android.Gms.Maps.GoogleMap.MapTypeSatellite ? " map: satellite" : " map: standard");
+            foreach (var marker in map.Map.Markers) line.Append($"\n{new string(' ', depth * 2 + 2)}marker \"{marker.Title}\" {marker.Position} icon: {marker.Icon?.Bitmap?.Source}");
+        }
         if (view is AndroidX.AppCompat.Widget.SearchView search) line.Append(" search: \"" + search.Query + "\" (" + search.QueryHint + ")");
         screen.AppendLine(line.ToString());
         if (view is ViewGroup group && view is not AndroidX.AppCompat.Widget.SearchView)

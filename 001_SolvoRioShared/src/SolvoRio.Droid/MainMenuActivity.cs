@@ -31,7 +31,7 @@ namespace SolvoRio.Droid
 
 		public void Button1Pressed() => StartActivity(typeof(ScheduleActivity));
 		public void Button2Pressed() => StartActivity(typeof(NewsActivity));
-		public void Button3Pressed() { }
+		public void Button3Pressed() => MapActivity.StartActivityWithPlace(this, null);
 		public void Button4Pressed() { }
 		public void Button5Pressed() => StartActivity(typeof(DomeActivity));
 		public void Button6Pressed() => StartActivity(typeof(AppInformationsActivity));

@@ -63,6 +63,7 @@ namespace SolvoRio.Droid
 
 		public void OpenMap(IPlace place)
 		{
+			RunOnUiThread(() => MapActivity.StartActivityWithPlace(this, place));
 		}
 	}
 }
