@@ -12,6 +12,10 @@ public class StartTests
         foreach (var label in new[] { "PROGRAMMATION", "NOUVELLES", "PLAN", "ZONE D'ÉCOUTE", "DÔME", "INFOS" })
             Assert.Contains($"#imageTextButtonLabel \"{label}\"", screen);
         Assert.Contains("#mainMenuTopLogo image: images/main-menu-logo.png", screen);
+        Assert.Same(Android.App.Application.Current, Firebase.FirebaseApp.InitializedWith);
+        Assert.True(Firebase.Analytics.FirebaseAnalytics.CollectionEnabled);
+        Assert.True(Pushwoosh.PushNotificationsManager.Instance.Registered);
+        Assert.Same(Android.App.Application.Current, PriveNo.Shared.LFSettings.Instance.ApplicationContext);
     }
 
     [Fact]
