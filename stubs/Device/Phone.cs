@@ -51,7 +51,7 @@ public class Phone
             case "type": Type(argument); break;
             case "back": Host.Back(); break;
             case "wait": case "screen": break;
-            default: return "commands: tap <id-name or text> [n], type <id-name> <text>, back, wait, screen, quit";
+            default: return "commands: tap <id-name or text> [n], type <id-name> <text>, back, wait, screen, quit\n";
         }
         Wait();
         return Screen();
