@@ -92,8 +92,6 @@ namespace AndroidX.RecyclerView.Widget
 
         public void SetLayoutManager(LayoutManager layoutManager) { }
 
-        public Adapter GetAdapter() => CurrentAdapter;
-
         public void SetAdapter(Adapter adapter)
         {
             if (CurrentAdapter != null) CurrentAdapter.Changed -= Rebuild;

@@ -35,8 +35,7 @@ namespace Android.App
 
     public class ActionBar : Java.Lang.Object
     {
-        public bool IsShowing { get; private set; } = true;
-        public void Hide() => IsShowing = false;
+        public void Hide() { }
     }
 
     public class Activity : ContextWrapper
@@ -46,7 +45,6 @@ namespace Android.App
         public ActionBar ActionBar { get; } = new ActionBar();
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public View ContentView { get; private set; }
-        public bool IsFinishing { get; private set; }
 
         protected internal virtual void OnCreate(Bundle savedInstanceState) { }
         protected internal virtual void OnResume() { }
@@ -62,11 +60,7 @@ namespace Android.App
 
         public void RunOnUiThread(Action action) => Host.RunOnUiThread(action);
 
-        public void Finish()
-        {
-            IsFinishing = true;
-            Host.Finish(this);
-        }
+        public void Finish() => Host.Finish(this);
     }
 
     public class DialogClickEventArgs : EventArgs

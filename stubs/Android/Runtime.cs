@@ -60,17 +60,9 @@ namespace Android.OS
 
 namespace Android.Util
 {
-    public interface IAttributeSet
-    {
-        string GetAttributeValue(string name);
-    }
+    public interface IAttributeSet { }
 
-    public class AttributeSet : IAttributeSet
-    {
-        private readonly Dictionary<string, string> Values;
-        public AttributeSet(Dictionary<string, string> values) { Values = values; }
-        public string GetAttributeValue(string name) => Values.TryGetValue(name, out var value) ? value : null;
-    }
+    public class AttributeSet : IAttributeSet { }
 
     public enum ComplexUnitType { Px, Dip, Sp }
 

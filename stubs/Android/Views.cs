@@ -78,9 +78,6 @@ namespace Android.Views
         public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public ViewGroup(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
 
-        public int ChildCount => Children.Count;
-        public View GetChildAt(int index) => Children[index];
-
         public void AddView(View child)
         {
             child.Parent = this;
@@ -139,7 +136,7 @@ namespace Android.Views
         {
             var attributes = element.Attributes().ToDictionary(a => a.Name.LocalName, a => a.Value);
             var type = ResourceTable.ViewType(element.Name.LocalName);
-            var view = (View)Activator.CreateInstance(type, Context, new AttributeSet(attributes));
+            var view = (View)Activator.CreateInstance(type, Context, new AttributeSet());
             if (attributes.TryGetValue("id", out var id))
                 view.Id = ResourceTable.Id(id.Substring(id.IndexOf('/') + 1), resourceClass);
             if (attributes.TryGetValue("visibility", out var visibility))

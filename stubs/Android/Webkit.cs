@@ -37,7 +37,6 @@ namespace Android.Webkit
         public WebSettings Settings { get; } = new WebSettings();
         public string Url { get; private set; }
         public string Data { get; private set; }
-        public bool Paused { get; private set; }
         private WebViewClient Client = new WebViewClient();
 
         public WebView(Context context) : base(context) { }
@@ -67,7 +66,7 @@ namespace Android.Webkit
         });
 
         public void EvaluateJavascript(string script, IValueCallback callback) => callback?.OnReceiveValue(null);
-        public void OnResume() => Paused = false;
-        public void OnPause() => Paused = true;
+        public void OnResume() { }
+        public void OnPause() { }
     }
 }

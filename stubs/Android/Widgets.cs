@@ -83,7 +83,6 @@ namespace Android.Widget
         public enum ScaleType { Center, CenterCrop, FitCenter, FitXy }
 
         public Drawable Drawable { get; private set; }
-        public ScaleType CurrentScaleType { get; private set; }
 
         public ImageView(Context context) : base(context) { }
         public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -91,7 +90,7 @@ namespace Android.Widget
 
         public void SetImageDrawable(Drawable drawable) => Drawable = drawable;
         public void SetImageBitmap(Bitmap bitmap) => Drawable = new BitmapDrawable(null, bitmap);
-        public void SetScaleType(ScaleType scaleType) => CurrentScaleType = scaleType;
+        public void SetScaleType(ScaleType scaleType) { }
         public void SetAdjustViewBounds(bool adjustViewBounds) { }
         public void SetColorFilter(Color color) { }
     }
