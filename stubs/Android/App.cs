@@ -49,6 +49,7 @@ namespace Android.App
         protected internal virtual void OnCreate(Bundle savedInstanceState) { }
         protected internal virtual void OnResume() { }
         protected internal virtual void OnPause() { }
+        protected internal virtual void OnDestroy() { }
 
         public virtual void OnBackPressed() => Finish();
 

@@ -1,5 +1,6 @@
 // Stand-in for Google Play services maps (Android.Gms.Maps*): a MapView whose GoogleMap holds its markers
-// (title, position, icon) and its map type. Nothing is drawn.
+// (title, position, icon) and its map type; as on Android, its map is ready only once the activity has passed its
+// OnCreate on to the view. Nothing is drawn.
 using Android.Content;
 using Android.Gms.Maps.Model;
 using Android.Graphics;
@@ -35,10 +36,33 @@ namespace Android.Gms.Maps
     {
         public GoogleMap Map { get; } = new GoogleMap();
 
+        private readonly List<IOnMapReadyCallback> Waiting = new();
+        private bool Created;
+
         public MapView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        /// <summary>Hands the map to the callback once the view is ready, later on the UI thread as Android does.</summary>
-        public void GetMapAsync(IOnMapReadyCallback callback) => App.Host.Post(() => callback.OnMapReady(Map));
+        /// <summary>Hands the map to the callback once the view is created, later on the UI thread as Android does.</summary>
+        public void GetMapAsync(IOnMapReadyCallback callback)
+        {
+            Waiting.Add(callback);
+            if (Created) Ready();
+        }
+
+        public void OnCreate(OS.Bundle savedInstanceState)
+        {
+            Created = true;
+            Ready();
+        }
+
+        private void Ready()
+        {
+            foreach (var callback in Waiting) App.Host.Post(() => callback.OnMapReady(Map));
+            Waiting.Clear();
+        }
+
+        public void OnResume() { }
+        public void OnPause() { }
+        public void OnDestroy() { }
     }
 }
 

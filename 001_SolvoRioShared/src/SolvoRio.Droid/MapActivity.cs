@@ -21,6 +21,7 @@ namespace SolvoRio.Droid
 		private static IPlace Place { get; set; }
 		private MapController Controller;
 		private GoogleMap Map;
+		private MapView MapView;
 		private LFButton MapTypeButton;
 		private ListView LegendList;
 		private ListView FilterList;
@@ -49,7 +50,27 @@ namespace SolvoRio.Droid
 			FindViewById<LFButton>(Resource.Id.mapFilterButton).SetTheme(theme.FilterButton);
 			LegendList = FindViewById<ListView>(Resource.Id.mapLegendList);
 			FilterList = FindViewById<ListView>(Resource.Id.mapFilterList);
-			FindViewById<MapView>(Resource.Id.mapView).GetMapAsync(this);
+			MapView = FindViewById<MapView>(Resource.Id.mapView);
+			MapView.OnCreate(savedInstanceState);
+			MapView.GetMapAsync(this);
+		}
+
+		protected override void OnResume()
+		{
+			base.OnResume();
+			MapView.OnResume();
+		}
+
+		protected override void OnPause()
+		{
+			MapView.OnPause();
+			base.OnPause();
+		}
+
+		protected override void OnDestroy()
+		{
+			MapView.OnDestroy();
+			base.OnDestroy();
 		}
 
 		public void OnMapReady(GoogleMap map)

@@ -33,7 +33,7 @@ namespace SolvoRio.Shared.Models
 			{
 				List<SocialMedia> medias = new List<SocialMedia>();
 
-				foreach (JsonDataLinkList jsonDataLinks in JsonArtist?.Data?.SocialMedias)
+				foreach (JsonDataLinkList jsonDataLinks in JsonArtist?.Data?.SocialMedias ?? new JsonDataLinkList[0])
 				{
 					medias.Add(new SocialMedia(jsonDataLinks.Link.Url));
 				}

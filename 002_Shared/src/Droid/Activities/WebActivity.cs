@@ -8,6 +8,7 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using PriveNo.Shared.PlatformControllers;
+using PriveNo.Shared.Theme.App;
 using PriveNo.Shared.Theme.Pages;
 using PriveNo.Shared.Theme.Widgets;
 using Newtonsoft.Json;
@@ -96,7 +97,7 @@ namespace PriveNo.Droid.Activities
 
         protected override ITopBarPageTheme GetTopBarPageTheme()
         {
-            return TopBarTheme;
+            return TopBarTheme ?? LFTheme.Instance.GetTopBarPageTheme();
         }
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -118,6 +119,16 @@ namespace PriveNo.Droid.Activities
             StopPlayback();
 
             base.OnPause();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+
+            if (WebView.Url == "about:blank")
+            {
+                LoadContent();
+            }
         }
 
         private class AnyCallback : Java.Lang.Object, IValueCallback
@@ -190,7 +201,7 @@ namespace PriveNo.Droid.Activities
         private void LoadHtml()
         {
             var base64 = Base64.EncodeToString(Encoding.UTF8.GetBytes(GetHtml()), Base64Flags.NoPadding);
-            WebView.LoadData(base64, "text/html", "base64");
+            WebView.LoadData(base64, "text/html; charset=utf-8", "base64");
         }
 
         private bool HasUrl()

@@ -44,22 +44,22 @@ namespace PriveNo.Droid.Activities
 
         public void ShowAlert(string message, Action callback = null)
         {
-            Controller.ShowAlert(message);
+            Controller.ShowAlert(message, callback);
         }
 
         public void ShowAlert(string title, string message, Action callback = null)
         {
-            Controller.ShowAlert(title, message);
+            Controller.ShowAlert(title, message, callback);
         }
 
         public void ShowAlert(ILFString message, Action callback = null)
         {
-            Controller.ShowAlert(message);
+            Controller.ShowAlert(message, callback);
         }
 
         public void ShowAlert(ILFString title, ILFString message, Action callback = null)
         {
-            Controller.ShowAlert(title, message);
+            Controller.ShowAlert(title, message, callback);
         }
 
         public void CloseApp()

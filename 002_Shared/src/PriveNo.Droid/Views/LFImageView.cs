@@ -57,9 +57,9 @@ namespace PriveNo.Droid.Views
         {
             SetBackgroundColor(theme?.BackgroundColor);
 
-            this.SetScaleType(theme.ScaleType);
+            this.SetScaleType(theme?.ScaleType ?? default);
 
-            this.Visibility = theme.Hidden ? ViewStates.Invisible : ViewStates.Visible;
+            this.Visibility = theme?.Hidden == true ? ViewStates.Invisible : ViewStates.Visible;
 
             if (theme is ILFRemoteImageViewTheme remoteImageTheme)
             {
@@ -73,7 +73,7 @@ namespace PriveNo.Droid.Views
 
         public void SetBackgroundColor(ILFColor color)
         {
-            SetBackgroundColor(color.Color);
+            SetBackgroundColor((color ?? LFColor.Clear).Color);
         }
 
         public void SetScaleType(LFImageScaleType scaleType)

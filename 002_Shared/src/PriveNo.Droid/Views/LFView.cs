@@ -42,7 +42,7 @@ namespace PriveNo.Droid.Views
 
         public void SetBackgroundColor(ILFColor color)
         {
-            SetBackgroundColor(color.Color);
+            SetBackgroundColor((color ?? LFColor.Clear).Color);
         }
 
         public void SetHidden(bool hidden)

@@ -65,8 +65,8 @@ namespace PriveNo.Shared.Models
             get
             {
                 TimeSpan deadline = TimeSpan.FromMinutes(30);
-                DateTime showEndDateTime = DateTime.Now.Add(deadline);
-                return showEndDateTime > DateTime;
+                DateTime showEndDateTime = DateTime.Add(deadline);
+                return DateTime.Now > showEndDateTime;
             }
         }
 

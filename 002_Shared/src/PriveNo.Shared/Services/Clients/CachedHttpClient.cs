@@ -14,11 +14,17 @@ namespace PriveNo.Shared.Services.Clients
 
         public virtual async Task<IResponse> Get(string path, ICacheService cacheService, bool force)
         {
+            var cachedData = force && cacheService.Exists() ? cacheService.GetAsByteArray() : null;
             if (force)
             {
                 cacheService.Delete();
             }
-            return await this.Get(path, cacheService);
+            var response = await this.Get(path, cacheService);
+            if (response.Failed && cachedData != null)
+            {
+                cacheService.Create(cachedData);
+            }
+            return response;
         }
 
         public virtual async Task<IResponse> Get(string path, ICacheService cacheService)
@@ -38,7 +44,7 @@ namespace PriveNo.Shared.Services.Clients
                 return response;
             }
 
-            return new CachedResponse(await response.ReadAsByteAsync());
+            return response;
         }
     }
 }

@@ -64,6 +64,10 @@ namespace PriveNo.Shared.Services.Fetchers
         private async Task<T> FetchRemoteModel()
         {
             var response = await HttpClient.Get(Path, CacheService, true);
+            if (response.Failed)
+            {
+                return FetchCache();
+            }
             var stringReponseContent = response.ReadStringContent();
 
             return ParseResponse(stringReponseContent);

@@ -39,7 +39,8 @@ namespace PriveNo.Shared.Services.Fetchers
 
         public async Task<uint> FetchRemote()
         {
-            return Convert.ToUInt32(await (await HttpClient.Get(Path, CacheService, true)).ReadAsStringAsync());
+            var response = await HttpClient.Get(Path, CacheService, true);
+            return response.Failed ? FetchLocal() : Convert.ToUInt32(await response.ReadAsStringAsync());
         }
     }
 }

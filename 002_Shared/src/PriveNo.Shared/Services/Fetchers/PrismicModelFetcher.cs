@@ -62,6 +62,10 @@ namespace PriveNo.Shared.Services.Fetchers
             }
 
             var remoteResponse = await HttpClient.Get(Path(), CacheService, force);
+            if (remoteResponse.Failed)
+            {
+                return FetchCache();
+            }
 
             var stringPlacesWrapper = await remoteResponse.ReadAsStringAsync();
 

@@ -54,6 +54,6 @@ namespace PriveNo.Shared.Theme
             }
         }
 
-        public Android.Graphics.Bitmap Bitmap(int ratio) => ((BitmapDrawable)Drawable).Bitmap;
+        public Android.Graphics.Bitmap Bitmap(int ratio) => (Drawable as BitmapDrawable)?.Bitmap;
     }
 }

@@ -75,6 +75,7 @@ namespace PriveNo.Shared.Theme.Widgets
             {
                 Hidden = Hidden,
                 BackgroundColor = BackgroundColor,
+                CornerRadius = CornerRadius,
                 Text = Text,
                 Font = Font,
                 TextColor = TextColor,

@@ -25,7 +25,7 @@ namespace PriveNo.Shared.Theme.Widgets
         {
             BackButton = new LFImageButtonTheme(backAction, new LFImageViewTheme(backButton, LFImageScaleType.ScaleToFit));
             CentralWidget = new LFLabelThemeBuilder().SetText(title)
-                                                            .SetTextColor(titleColor)
+                                                            .SetTextColor(titleColor ?? LFColor.Black)
                                                             .SetTextAlignment(eTextAlignment.Center)
                                                             .SetFont(titleFont)
                                                             .Build();
