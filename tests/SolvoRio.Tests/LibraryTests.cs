@@ -62,6 +62,23 @@ public class LibraryTests
         Assert.Equal(new[] { "socialMediasWebView2 web: https://instagram.com/festival" }, second.Split('\n').Where(l => l.Contains("WebView #")).Select(l => l.Trim().Substring("WebView #".Length)));
     }
 
+    public class FestivalFragmentActivity : BaseFragmentActivity { }
+
+    [Fact]
+    public void FragmentActivityAlert_OkRunsTheCallback()
+    {
+        var phone = TestApp.Restart();
+        Host.StartActivity(new Intent(Application.Current, typeof(FestivalFragmentActivity)));
+        phone.Wait();
+        var closed = false;
+        Host.Run(() => ((FestivalFragmentActivity)Host.Top).ShowAlert("Merci", () => closed = true));
+        phone.Wait();
+
+        Assert.Contains("== dialog:  | Merci", phone.Screen());
+        phone.Execute("tap Ok");
+        Assert.True(closed);
+    }
+
     private class Api : IURLConfiguration
     {
         public string URL { get; init; }
@@ -129,6 +146,10 @@ public class LibraryTests
             (version, lineup) = ("2", "Alaclair,Lisa,Zébulon");
             Assert.Equal(new[] { "Alaclair", "Lisa", "Zébulon" }, await fetcher.Fetch());
             Assert.Equal(2, lineupRequests);
+
+            listener.Stop();
+            Assert.Equal(new[] { "Alaclair", "Lisa", "Zébulon" }, await fetcher.Fetch(true));
+            Assert.Equal(new[] { "Alaclair", "Lisa", "Zébulon" }, fetcher.FetchCache());
         }
     }
 }

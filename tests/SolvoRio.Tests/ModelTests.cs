@@ -43,5 +43,6 @@ public class ModelTests
 
         Assert.Equal(new[] { SocialMediaType.Facebook, SocialMediaType.Spotify, SocialMediaType.Other }, artist.SocialMedias.Select(m => m.Type));
         Assert.Equal("https://alaclair.example", artist.SocialMedias[2].Url);
+        Assert.Empty(new AppArtist(new JsonArtist { Data = new JsonArtistData() }).SocialMedias);
     }
 }

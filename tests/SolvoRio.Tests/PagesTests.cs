@@ -1,3 +1,8 @@
+using System.Reflection;
+using Android.App;
+using Android.Content;
+using PriveNo.Droid.Activities;
+
 namespace SolvoRio.Tests;
 
 [Collection("App")]
@@ -22,11 +27,45 @@ public class PagesTests
     public void ZoneDEcoute_ShowsThePlaylistInTheTemplate()
     {
         TestApp.Documents("spotify", "[{'id':'sp','type':'spotify','data':{'link':{'url':'https://open.spotify.com/playlist/37i9dQZF1?si=abc'}}}]");
-        var page = TestApp.Restart().Execute("tap ZONE D'ÉCOUTE");
+        var phone = TestApp.Restart();
+        var page = phone.Execute("tap ZONE D'ÉCOUTE");
 
         Assert.StartsWith("== WebActivity", page);
         Assert.Contains("src=\"https://open.spotify.com/embed/playlist/37i9dQZF1\"", page);
         Assert.Contains("background-color: #E8BC20;", page);
+
+        // offline, each time: the playlist from the cache
+        var api = Environment.GetEnvironmentVariable("PRISMIC_API_URL");
+        Environment.SetEnvironmentVariable("PRISMIC_API_URL", $"http://127.0.0.1:{TestApp.FreePort()}/api/v2");
+        try
+        {
+            for (var time = 0; time < 2; time++)
+            {
+                phone.Execute("back");
+                Assert.Contains("embed/playlist/37i9dQZF1", phone.Execute("tap ZONE D'ÉCOUTE"));
+            }
+        }
+        finally { Environment.SetEnvironmentVariable("PRISMIC_API_URL", api); }
+    }
+
+    [Fact]
+    public void WebPage_ReloadsWhenItComesBack_StartsWithoutItsThemeWhenRestored()
+    {
+        var phone = TestApp.Restart();
+        phone.Execute("tap INFOS");
+        const string faq = "web: https://www.festival.example/infos-pratiques/faq/";
+        Assert.Contains(faq, phone.Execute("tap FAQ"));
+
+        Host.StartActivity(new Intent(Application.Current, typeof(CreditsActivity)));
+        phone.Wait();
+        Assert.Contains(faq, phone.Execute("back"));
+
+        // restored by the system in a new process: the theme it was started with is gone
+        typeof(WebActivity).GetProperty("TopBarTheme", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        Host.StartActivity(new Intent(Application.Current, typeof(WebActivity)).PutExtra("URL_EXTRA_KEY", "https://festival.example/"));
+        var restored = phone.Execute("wait");
+        Assert.Contains("#topBarBackButton", restored);
+        Assert.Contains("web: https://festival.example/", restored);
     }
 
     [Fact]

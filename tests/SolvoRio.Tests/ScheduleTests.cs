@@ -60,6 +60,15 @@ public class ScheduleTests
     }
 
     [Fact]
+    public void AShowIsDoneHalfAnHourAfterItStarts()
+    {
+        static bool Done(int minutes) => TestApp.Show("s", "x", DateTime.Now.AddMinutes(minutes).ToString("s"), TestApp.Place("p1", "x")).IsDone;
+        Assert.False(Done(20));
+        Assert.False(Done(-20));
+        Assert.True(Done(-40));
+    }
+
+    [Fact]
     public void CopyIsIndependent_RemoveMatchesById()
     {
         var copy = Schedule.Copy();

@@ -33,6 +33,19 @@ public class ServiceTests
     }
 
     [Fact]
+    public async Task PrismicFetcher_Offline_AnswersItsExpiredCache()
+    {
+        new CacheServiceBuilder().SetKey("place").SetExpirationDelay(TimeSpan.Zero).Build().Create("""{"results":[{"id":"p1","data":{"name":[{"text":"Scène Loto"}],"place_type":"Scène"}}]}""");
+        var api = Environment.GetEnvironmentVariable("PRISMIC_API_URL");
+        Environment.SetEnvironmentVariable("PRISMIC_API_URL", $"http://127.0.0.1:{TestApp.FreePort()}/api/v2");
+        try
+        {
+            Assert.Equal("Scène Loto", Assert.Single(await PriveNo.Shared.PriveNo.Instance.ServiceFactory.PlacesFetcher().Fetch()).Name);
+        }
+        finally { Environment.SetEnvironmentVariable("PRISMIC_API_URL", api); }
+    }
+
+    [Fact]
     public async Task CachedHttpClient_AnswersAValidCacheWithoutARequest_ForceAsksAgain()
     {
         var port = TestApp.FreePort();
@@ -58,6 +71,10 @@ public class ServiceTests
         Assert.Equal("answer 1", await (await client.Get("data", cache)).ReadAsStringAsync());
         Assert.Equal(1, requests);
         Assert.Equal("answer 2", await (await client.Get("data", cache, true)).ReadAsStringAsync());
+        Assert.Equal("answer 2", cache.GetAsString());
+
+        listener.Stop();
+        Assert.True((await client.Get("data", cache, true)).Failed);
         Assert.Equal("answer 2", cache.GetAsString());
     }
 
