@@ -35,8 +35,7 @@ public class PagesTests
         Assert.Contains("background-color: #E8BC20;", page);
 
         // offline, each time: the playlist from the cache
-        var api = Environment.GetEnvironmentVariable("PRISMIC_API_URL");
-        Environment.SetEnvironmentVariable("PRISMIC_API_URL", $"http://127.0.0.1:{TestApp.FreePort()}/api/v2");
+        TestApp.Online(false);
         try
         {
             for (var time = 0; time < 2; time++)
@@ -45,7 +44,7 @@ public class PagesTests
                 Assert.Contains("embed/playlist/37i9dQZF1", phone.Execute("tap ZONE D'ÉCOUTE"));
             }
         }
-        finally { Environment.SetEnvironmentVariable("PRISMIC_API_URL", api); }
+        finally { TestApp.Online(true); }
     }
 
     [Fact]

@@ -36,13 +36,12 @@ public class ServiceTests
     public async Task PrismicFetcher_Offline_AnswersItsExpiredCache()
     {
         new CacheServiceBuilder().SetKey("place").SetExpirationDelay(TimeSpan.Zero).Build().Create("""{"results":[{"id":"p1","data":{"name":[{"text":"Scène Loto"}],"place_type":"Scène"}}]}""");
-        var api = Environment.GetEnvironmentVariable("PRISMIC_API_URL");
-        Environment.SetEnvironmentVariable("PRISMIC_API_URL", $"http://127.0.0.1:{TestApp.FreePort()}/api/v2");
+        TestApp.Online(false);
         try
         {
             Assert.Equal("Scène Loto", Assert.Single(await PriveNo.Shared.PriveNo.Instance.ServiceFactory.PlacesFetcher().Fetch()).Name);
         }
-        finally { Environment.SetEnvironmentVariable("PRISMIC_API_URL", api); }
+        finally { TestApp.Online(true); }
     }
 
     [Fact]

@@ -45,6 +45,10 @@ public static class TestApp
 
     public static Phone Start() => Phone ?? Restart();
 
+    /// <summary>Points the app at the Prismic stand-in or, offline, at a port where nothing listens.</summary>
+    public static void Online(bool online) =>
+        Environment.SetEnvironmentVariable("PRISMIC_API_URL", online ? Server.ApiUrl : $"http://127.0.0.1:{FreePort()}/api/v2");
+
     /// <summary>The texts on screen of the views with these ids, in screen order.</summary>
     public static string[] Texts(string screen, params string[] ids) => screen.Split('\n')
         .Select(line => System.Text.RegularExpressions.Regex.Match(line, "#(\\w+) \"(.*)\""))
