@@ -1,5 +1,6 @@
 // The running part of the Android stand-in: one UI thread (RunOnUiThread and Application.SynchronizationContext
-// post to it), the activity back stack with its lifecycle (create, resume, pause, destroy), the dialogs on screen and the app's folder.
+// post to it), the activity back stack with its lifecycle (create, resume, pause, destroy), the dialogs on screen
+// and the app's folder.
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using Android.Content;
