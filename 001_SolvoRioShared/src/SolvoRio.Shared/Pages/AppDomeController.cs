@@ -40,20 +40,19 @@ public class AppDomeController : BaseController<ITablePageTheme, IAppDomePlatfor
 
     public void LoadContent()
     {
-        LoadAndDispatchSchedule(false);
+        LoadAndDispatchContent(false);
     }
 
     public void ForceLoadContent()
     {
-        LoadAndDispatchSchedule(true);
+        LoadAndDispatchContent(true);
     }
 
-    private void LoadAndDispatchSchedule(bool force)
+    private void LoadAndDispatchContent(bool force)
     {
         new Thread(async () =>
         {
-            var dome = await AppServiceFactory.Instance.DomeContentFetcher().FetchSingleton(force);
-            DomeContent = dome;
+            DomeContent = await AppServiceFactory.Instance.DomeContentFetcher().FetchSingleton(force);
             DispatchDomeUpdatedEvent();
         }).Start();
     }
@@ -82,9 +81,9 @@ public class AppDomeController : BaseController<ITablePageTheme, IAppDomePlatfor
             {
                 foreach (var pair in DomeContent.ImageGalleryPaths)
                 {
-                    var theme = new ImageCellModel(new LFRemoteImageViewTheme(pair.Item1, pair.Item2));
-                    theme.BackgroundColor = GetTheme().BackgroundColor;
-                    cells.Add(theme);
+                    var imageCell = new ImageCellModel(new LFRemoteImageViewTheme(pair.Item1, pair.Item2));
+                    imageCell.BackgroundColor = GetTheme().BackgroundColor;
+                    cells.Add(imageCell);
                 }
             }
 

@@ -1,7 +1,6 @@
 using PriveNo.Shared.Controllers;
 using PriveNo.Shared.Models.TableView;
 using PriveNo.Shared.Theme.Pages;
-using ResourceStrings = SolvoRio.Shared.Resources.AppResourceStrings;
 using AppResourceStrings = SolvoRio.Shared.Resources.AppResourceStrings;
 
 namespace SolvoRio.Shared.Pages;
@@ -19,9 +18,9 @@ public class AppInformationsController : InformationsController<IInformationsPla
         return new AppInformationsTableViewModel(new Dictionary<string, List<Tuple<string, Action>>>
         {
             {
-                ResourceStrings.General.ToStringValue(), new List<Tuple<string, Action>>
+                AppResourceStrings.General.ToStringValue(), new List<Tuple<string, Action>>
                 {
-                    new(ResourceStrings.FrequentlyAskedQuestions.ToStringValue(), () =>
+                    new(AppResourceStrings.FrequentlyAskedQuestions.ToStringValue(), () =>
                     {
                         PlatformController.OpenUrl("https://www.festival.example/infos-pratiques/faq/",
                             topBarTheme, null);
@@ -31,7 +30,7 @@ public class AppInformationsController : InformationsController<IInformationsPla
                         PlatformController.OpenUrl("https://www.festival.example/le-festival/partenaires/",
                             topBarTheme, null);
                     }),
-                    new(ResourceStrings.ContactUs.ToStringValue(), () =>
+                    new(AppResourceStrings.ContactUs.ToStringValue(), () =>
                     {
                         PlatformController.OpenUrl("https://www.festival.example/nous-joindre/",
                             topBarTheme, null);
@@ -44,9 +43,9 @@ public class AppInformationsController : InformationsController<IInformationsPla
                 }
             },
             {
-                ResourceStrings.About.ToStringValue(), new List<Tuple<string, Action>>
+                AppResourceStrings.About.ToStringValue(), new List<Tuple<string, Action>>
                 {
-                    new(ResourceStrings.Credits.ToStringValue(), PlatformController.OpenCreditsPage)
+                    new(AppResourceStrings.Credits.ToStringValue(), PlatformController.OpenCreditsPage)
                 }
             }
         });

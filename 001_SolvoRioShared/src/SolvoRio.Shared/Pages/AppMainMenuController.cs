@@ -34,15 +34,15 @@ namespace SolvoRio.Shared.Pages
         private void OpenSpotifyPlaylist()
         {
             new System.Threading.Thread(async () => {
-                var cachedUrl = AppServiceFactory.Instance.SpotifyPlaylistFetcher().FetchCachedId();
-                var url = await AppServiceFactory.Instance.SpotifyPlaylistFetcher().FetchId(true);
-                if (url != null && !string.IsNullOrEmpty(url.Url))
+                var cachedPlaylist = AppServiceFactory.Instance.SpotifyPlaylistFetcher().FetchCachedPlaylist();
+                var playlist = await AppServiceFactory.Instance.SpotifyPlaylistFetcher().FetchPlaylist(true);
+                if (playlist != null && !string.IsNullOrEmpty(playlist.Url))
                 {
-                    OpenSpotifyPlaylist(url.Url);
+                    OpenSpotifyPlaylist(playlist.Url);
                 }
-                else if (cachedUrl != null && !string.IsNullOrEmpty(cachedUrl.Url))
+                else if (cachedPlaylist != null && !string.IsNullOrEmpty(cachedPlaylist.Url))
                 {
-                    OpenSpotifyPlaylist(cachedUrl.Url);
+                    OpenSpotifyPlaylist(cachedPlaylist.Url);
                 }
             }).Start();
         }

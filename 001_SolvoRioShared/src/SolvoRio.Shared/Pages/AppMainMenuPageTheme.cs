@@ -14,17 +14,17 @@ namespace SolvoRio.Shared.Pages
             BackgroundColor = Resources.AppColor.PrimaryColor;
             BackgroundImage = new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuBackground, LFImageScaleType.AspectFill);
             TopLogo = new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuLogo, LFImageScaleType.None);
-            LFTextImageButtonType cvbType = LFTextImageButtonType.Down;
-            eCornerRadius cvr = eCornerRadius.Default;
-            var lfcolor = new LFColor(LFColor.White, (byte)50);
-            var right = 20;
+            LFTextImageButtonType buttonType = LFTextImageButtonType.Down;
+            eCornerRadius cornerRadius = eCornerRadius.Default;
+            var highlightedColor = new LFColor(LFColor.White, 50);
+            var imagePadding = 20;
 
-            base.AddButton(new LFImageTextButtonTheme(platformController.Button1Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuScheduleIcon), GetLabelTheme(new LFString("Programmation")), cvbType, cvr, lfcolor, right));
-            base.AddButton(new LFImageTextButtonTheme(platformController.Button2Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuNewsIcon), GetLabelTheme(new LFString("Nouvelles")), cvbType, cvr, lfcolor, right));
-            base.AddButton(new LFImageTextButtonTheme(platformController.Button3Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuMapIcon), GetLabelTheme(new LFString("Plan")), cvbType, cvr, lfcolor, right));
-            base.AddButton(new LFImageTextButtonTheme(openSpotifyPlaylist, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuListeningIcon), GetLabelTheme(new LFString("Zone d'écoute")), cvbType, cvr, lfcolor, right ));
-            base.AddButton(new LFImageTextButtonTheme(platformController.Button5Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuDomeIcon), GetLabelTheme(new LFString("Dôme")), cvbType, cvr, lfcolor, right));
-            base.AddButton(new LFImageTextButtonTheme(platformController.Button6Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuInfosIcon), GetLabelTheme(new LFString("Infos")), cvbType, cvr, lfcolor, right));
+            base.AddButton(new LFImageTextButtonTheme(platformController.Button1Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuScheduleIcon), GetLabelTheme(new LFString("Programmation")), buttonType, cornerRadius, highlightedColor, imagePadding));
+            base.AddButton(new LFImageTextButtonTheme(platformController.Button2Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuNewsIcon), GetLabelTheme(new LFString("Nouvelles")), buttonType, cornerRadius, highlightedColor, imagePadding));
+            base.AddButton(new LFImageTextButtonTheme(platformController.Button3Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuMapIcon), GetLabelTheme(new LFString("Plan")), buttonType, cornerRadius, highlightedColor, imagePadding));
+            base.AddButton(new LFImageTextButtonTheme(openSpotifyPlaylist, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuListeningIcon), GetLabelTheme(new LFString("Zone d'écoute")), buttonType, cornerRadius, highlightedColor, imagePadding ));
+            base.AddButton(new LFImageTextButtonTheme(platformController.Button5Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuDomeIcon), GetLabelTheme(new LFString("Dôme")), buttonType, cornerRadius, highlightedColor, imagePadding));
+            base.AddButton(new LFImageTextButtonTheme(platformController.Button6Pressed, new LFImageViewTheme(Resources.AppImageSet_OLD.MainMenuInfosIcon), GetLabelTheme(new LFString("Infos")), buttonType, cornerRadius, highlightedColor, imagePadding));
         }
 
         private ILFLabelTheme GetLabelTheme(ILFString title)

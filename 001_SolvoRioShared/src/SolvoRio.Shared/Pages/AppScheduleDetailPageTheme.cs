@@ -117,8 +117,8 @@ namespace SolvoRio.Shared.Pages
 
         private ILFImageTextButtonTheme GetSocialButton(IScheduleDetailPlatformController platformController, string url, ILFImage icon, ILFString title)
         {
-            ILFLabelThemeBuilder tb = new LFLabelThemeBuilder().SetTextAlignment(eTextAlignment.Center).SetTextColor(AppColor.Blue).SetFont(new RobotoCondensedBold(16)).SetNumberOfLines(1);
-            var button = new LFImageTextButtonTheme(() => platformController.OpenUrl(url, TopBarTheme), new LFImageViewTheme(icon), tb.SetText(title).Build(), LFTextImageButtonType.Left, eCornerRadius.None, LFColor.Highlighted, 5);
+            ILFLabelThemeBuilder labelBuilder = new LFLabelThemeBuilder().SetTextAlignment(eTextAlignment.Center).SetTextColor(AppColor.Blue).SetFont(new RobotoCondensedBold(16)).SetNumberOfLines(1);
+            var button = new LFImageTextButtonTheme(() => platformController.OpenUrl(url, TopBarTheme), new LFImageViewTheme(icon), labelBuilder.SetText(title).Build(), LFTextImageButtonType.Left, eCornerRadius.None, LFColor.Highlighted, 5);
             button.SetHidden(string.IsNullOrEmpty(url));
             return button;
         }

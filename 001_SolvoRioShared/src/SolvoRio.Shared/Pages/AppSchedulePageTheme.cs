@@ -10,7 +10,6 @@ namespace SolvoRio.Shared.Pages
         public AppSchedulePageTheme(System.Action backAction, System.Action sortingButtonPressed, System.Action<string> searchTextChanged)
         {
             BackgroundColor = Resources.AppColor.PrimaryColor;
-            BackgroundColor = BackgroundColor;
             TableViewTheme = new LFTableViewTheme(new SearchBarTheme(BackgroundColor, LFColor.White, new LFString("Recherche"), searchTextChanged));
             TopBarTheme.SetTopBarRightButtonTheme(new LFImageButtonTheme(sortingButtonPressed, new LFImageViewTheme(LFTheme.Instance.ImageSet.ScheduleFilterIcon, LFImageScaleType.None)));
         }

@@ -25,9 +25,9 @@ public class DomeContentFetcher : PrismicModelFetcher<IAppDome>
     {
         var jsonDomes = Deserializer.DeserializeList<JsonDome>(serializedResponse);
         var list = new List<IAppDome>();
-        foreach (var show in jsonDomes)
+        foreach (var dome in jsonDomes)
         {
-            list.Add(new AppDome(show));
+            list.Add(new AppDome(dome));
         }
 
         return list;

@@ -23,11 +23,11 @@ public class SpotifyPlaylistFetcher : PrismicModelFetcher<IDSSpotifyPlaylist>
 
     protected override List<IDSSpotifyPlaylist> ParseResponse(string serializedResponse)
     {
-        var jsonShows = Deserializer.DeserializeList<JsonSpotifyPlaylist>(serializedResponse);
+        var jsonPlaylists = Deserializer.DeserializeList<JsonSpotifyPlaylist>(serializedResponse);
         var list = new List<IDSSpotifyPlaylist>();
-        foreach (var show in jsonShows)
+        foreach (var playlist in jsonPlaylists)
         {
-            list.Add(new DSSpotifyPlaylist(show));
+            list.Add(new DSSpotifyPlaylist(playlist));
         }
         return list;
     }
@@ -37,13 +37,13 @@ public class SpotifyPlaylistFetcher : PrismicModelFetcher<IDSSpotifyPlaylist>
         return "spotify";
     }
 
-    public IDSSpotifyPlaylist? FetchCachedId()
+    public IDSSpotifyPlaylist? FetchCachedPlaylist()
     {
         var cache = FetchCache();
         return GetResult(cache);
     }
 
-    public async Task<IDSSpotifyPlaylist?> FetchId(bool force = false)
+    public async Task<IDSSpotifyPlaylist?> FetchPlaylist(bool force = false)
     {
         var list = await Fetch(force);
         return GetResult(list);
