@@ -231,7 +231,7 @@ namespace PriveNo.Droid.Activities
 
         private bool IsPdf(string url)
         {
-            return (url.Substring(url.LastIndexOf(char.Parse(".")) + 1).ToLower().Equals("pdf".ToLower()));
+            return (url.Substring(url.LastIndexOf('.') + 1).ToLower().Equals("pdf"));
         }
 
         private void OnPageFinished()

@@ -25,7 +25,7 @@ namespace PriveNo.Shared.Models
 
         }
 
-        public global::PriveNo.Shared.Theme.ILFString FormattedVersion
+        public ILFString FormattedVersion
         {
             get
             {
@@ -33,7 +33,7 @@ namespace PriveNo.Shared.Models
             }
         }
 
-        public global::PriveNo.Shared.Theme.ILFString FormattedBuild
+        public ILFString FormattedBuild
         {
             get
             {
@@ -41,7 +41,7 @@ namespace PriveNo.Shared.Models
             }
         }
 
-        public global::PriveNo.Shared.Theme.ILFString Version
+        public ILFString Version
         {
             get
             {
@@ -64,7 +64,7 @@ namespace PriveNo.Shared.Models
             }
         }
 
-        private Android.Content.PM.PackageInfo GetPackageInfo()
+        private PackageInfo GetPackageInfo()
         {
             var context = LFSettings.Instance.ApplicationContext;
             var packageName = context.PackageName;

@@ -11,7 +11,7 @@ namespace PriveNo.Shared.Theme.Fonts
         //..................................................child properties
         public virtual string Extension { get { return ".otf"; } }
         public abstract string FileName { get; }
-        public float Size { get; private set; } = 18;
+        public float Size { get; private set; } = DEFAULT_FONT_SIZE;
 
         //..................................................constructor
         protected LFFont()
