@@ -45,8 +45,8 @@ namespace PriveNo.Droid.Adapters
 			
 			var view = ParentActivity.LayoutInflater.Inflate(Resource.Layout.FilterCellLayout, null);
 
-			var reloadButton = view.FindViewById<ImageView>(Resource.Id.filterCellImageView);
-			reloadButton.SetImageBitmap(Views.MapPinBitmap.CreateBitmap(place.Item1, ""));
+			var pinImageView = view.FindViewById<ImageView>(Resource.Id.filterCellImageView);
+			pinImageView.SetImageBitmap(Views.MapPinBitmap.CreateBitmap(place.Item1, ""));
 
 			var placeLabel = view.FindViewById<TextView>(Resource.Id.filterCellTextView);
 			placeLabel.Text = LFTheme.Instance.Dictionary.GetNameForPlaceType(place.Item1).Value;

@@ -35,8 +35,8 @@ namespace PriveNo.Droid.Adapters
 			
 			var view = convertView ?? ParentActivity.LayoutInflater.Inflate(Resource.Layout.LegendCellLayout, null);
 
-			var reloadButton = view.FindViewById<ImageView>(Resource.Id.legendCellImageView);
-			reloadButton.SetImageBitmap(Views.MapPinBitmap.CreateBitmap(place));
+			var pinImageView = view.FindViewById<ImageView>(Resource.Id.legendCellImageView);
+			pinImageView.SetImageBitmap(Views.MapPinBitmap.CreateBitmap(place));
 
 			var placeLabel = view.FindViewById<TextView>(Resource.Id.legendCellTextView);
 			placeLabel.Text = place.Name;

@@ -52,10 +52,10 @@ namespace PriveNo.Droid.Controllers
 			{
 				try
 				{
-					Vibrator v = (Vibrator)ParentActivity.GetSystemService(Context.VibratorService);
+					Vibrator vibrator = (Vibrator)ParentActivity.GetSystemService(Context.VibratorService);
 					if (OperatingSystem.IsAndroidVersionAtLeast(26))
-						v.Vibrate(Android.OS.VibrationEffect.CreateOneShot(5, 20));
-					else v.Vibrate(5);
+						vibrator.Vibrate(Android.OS.VibrationEffect.CreateOneShot(5, 20));
+					else vibrator.Vibrate(5);
 				}
 				catch (Exception e)
 				{
@@ -83,7 +83,7 @@ namespace PriveNo.Droid.Controllers
 		{
 			ParentActivity?.RunOnUiThread(() => 
 				new AlertDialog.Builder(ParentActivity).SetTitle(title.Value).SetMessage(message.Value).SetPositiveButton(
-					"Ok", (dialogInterface, allo) =>
+					"Ok", (sender, e) =>
 					{
 						if (callback != null)
 						{

@@ -23,9 +23,9 @@ namespace PriveNo.Droid.Views
         public static Bitmap CreateBitmap(ePlaceType type, string text = "")
         {
             var textToDisplay = ePlaceType.Scene == type && !string.IsNullOrEmpty(text) ? text : LFTheme.Instance.Dictionary.GetAbbreviationForPlaceType(type).Value;
-            var textColor = LFTheme.Instance.ColorPalette.MapPinColorForType(type);
+            var pinColor = LFTheme.Instance.ColorPalette.MapPinColorForType(type);
             var paint = new Paint();
-            paint.SetARGB(textColor.Alpha, textColor.R, textColor.G, textColor.B);
+            paint.SetARGB(pinColor.Alpha, pinColor.R, pinColor.G, pinColor.B);
             paint.TextSize = 36;
             paint.TextAlign = Android.Graphics.Paint.Align.Center;
             paint.SetTypeface(LFTheme.Instance.FontCatalogue.BoldFontOfSize(36).Typeface);

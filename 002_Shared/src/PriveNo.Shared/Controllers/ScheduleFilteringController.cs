@@ -95,31 +95,31 @@ namespace PriveNo.Shared.Controllers
         }
         public static Dictionary<ILFString, List<IShow>> ShowListSortedByAlphabetic(ISchedule schedule)
         {
-            var dateMapListShow = new Dictionary<string, List<IShow>>();
+            var letterMapListShow = new Dictionary<string, List<IShow>>();
             foreach (var show in schedule)
             {
                 var key = show.Name.First().ToString();
-                if (!dateMapListShow.ContainsKey(key))
+                if (!letterMapListShow.ContainsKey(key))
                 {
-                    dateMapListShow.Add(key, new List<IShow>());
+                    letterMapListShow.Add(key, new List<IShow>());
                 }
-                dateMapListShow[key].Add(show);
+                letterMapListShow[key].Add(show);
             }
-            return ConvertTupleListToDictionary(SortDictionaryValueByDate(dateMapListShow).OrderBy(key => key.Item2.First().Name.First()).ToList());
+            return ConvertTupleListToDictionary(SortDictionaryValueByDate(letterMapListShow).OrderBy(key => key.Item2.First().Name.First()).ToList());
         }
         public static Dictionary<ILFString, List<IShow>> ShowListSortedByYear(ISchedule schedule)
         {
-            var dateMapListShow = new Dictionary<string, List<IShow>>();
+            var yearMapListShow = new Dictionary<string, List<IShow>>();
             foreach (var show in schedule)
             {
                 var key = show.DateTime.Year.ToString();
-                if (!dateMapListShow.ContainsKey(key))
+                if (!yearMapListShow.ContainsKey(key))
                 {
-                    dateMapListShow.Add(key, new List<IShow>());
+                    yearMapListShow.Add(key, new List<IShow>());
                 }
-                dateMapListShow[key].Add(show);
+                yearMapListShow[key].Add(show);
             }
-            return ConvertTupleListToDictionary((SortDictionaryValueByDate(dateMapListShow)).OrderBy(key => key.Item2.First().DateTime).ToList());
+            return ConvertTupleListToDictionary((SortDictionaryValueByDate(yearMapListShow)).OrderBy(key => key.Item2.First().DateTime).ToList());
         }
         private static List<Tuple<string, List<IShow>>> SortDictionaryValueByDate(Dictionary<string, List<IShow>> dictionary)
         {

@@ -59,16 +59,16 @@ namespace PriveNo.Shared.Models
     {
         public override EventType Type => EventType.PageViewed;
 
-        public static PageViewedLogEvent Create(string obj)
+        public static PageViewedLogEvent Create(string pageId)
         {
-            return Create(obj, DateTime.Now);
+            return Create(pageId, DateTime.Now);
         }
 
-        public static PageViewedLogEvent Create(string obj, DateTime timestamp)
+        public static PageViewedLogEvent Create(string pageId, DateTime timestamp)
         {
             return new PageViewedLogEvent()
             {
-                PageId = obj,
+                PageId = pageId,
                 Timestamp = timestamp
             };
         }

@@ -257,7 +257,7 @@ namespace PriveNo.Shared.Models
         {
             get
             {
-                return SceneOfType(ePlaceType.Ticket).First();
+                return PlacesOfType(ePlaceType.Ticket).First();
             }
         }
         
@@ -265,7 +265,7 @@ namespace PriveNo.Shared.Models
         {
             get
             {
-                return SceneOfType(ePlaceType.Scene);
+                return PlacesOfType(ePlaceType.Scene);
             }
         }
         
@@ -273,7 +273,7 @@ namespace PriveNo.Shared.Models
         {
             get
             {
-                return SceneOfType(ePlaceType.Animation);
+                return PlacesOfType(ePlaceType.Animation);
             }
         }
         
@@ -281,7 +281,7 @@ namespace PriveNo.Shared.Models
         {
             get
             {
-                return SceneOfType(ePlaceType.Parking);
+                return PlacesOfType(ePlaceType.Parking);
             }
         }
 
@@ -289,7 +289,7 @@ namespace PriveNo.Shared.Models
         {
             get
             {
-                return SceneOfType(ePlaceType.Food);
+                return PlacesOfType(ePlaceType.Food);
             }
         }
         
@@ -297,7 +297,7 @@ namespace PriveNo.Shared.Models
         {
             get
             {
-                return SceneOfType(ePlaceType.WaterStation);
+                return PlacesOfType(ePlaceType.WaterStation);
             }
         }
         
@@ -305,28 +305,28 @@ namespace PriveNo.Shared.Models
         {
             get
             {
-                return SceneOfType(ePlaceType.Toilet);
+                return PlacesOfType(ePlaceType.Toilet);
             }
         }
         public List<IPlace> MegotStation
         {
             get
             {
-                return SceneOfType(ePlaceType.MegotStation);
+                return PlacesOfType(ePlaceType.MegotStation);
             }
         }
         public List<IPlace> Lodging
         {
             get
             {
-                return SceneOfType(ePlaceType.Lodging);
+                return PlacesOfType(ePlaceType.Lodging);
             }
         }
         public List<IPlace> Recharge
         {
             get
             {
-                return SceneOfType(ePlaceType.Recharge);
+                return PlacesOfType(ePlaceType.Recharge);
             }
         }
 
@@ -334,7 +334,7 @@ namespace PriveNo.Shared.Models
         {
             get
             {
-                return SceneOfType(ePlaceType.Shuttle);
+                return PlacesOfType(ePlaceType.Shuttle);
             }
         }
 
@@ -345,7 +345,7 @@ namespace PriveNo.Shared.Models
             AllPlaces = placeList;
         }
 
-        private List<IPlace> SceneOfType(ePlaceType filter)
+        private List<IPlace> PlacesOfType(ePlaceType filter)
         {
             List<IPlace> places = new List<IPlace>();
             foreach(IPlace place in AllPlaces)
@@ -367,7 +367,7 @@ namespace PriveNo.Shared.Models
             List<IPlace> places = new List<IPlace>();
             foreach(ePlaceType filter in filters)
             {
-                places.AddRange(SceneOfType(filter));
+                places.AddRange(PlacesOfType(filter));
             }
 
             return places;

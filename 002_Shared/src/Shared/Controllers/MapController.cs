@@ -153,11 +153,11 @@ namespace PriveNo.Shared.Controllers
             var enabledFilters = new List<ePlaceType>();
             if (!ShouldDisplayOnePlaceOnly)
             {
-                foreach (KeyValuePair<ePlaceType,bool> fp in PriveNo.Instance.Settings.MapFilterEnable)
+                foreach (KeyValuePair<ePlaceType,bool> placeFilter in PriveNo.Instance.Settings.MapFilterEnable)
                 {
-                    if (fp.Value)
+                    if (placeFilter.Value)
                     {
-                        enabledFilters.Add(fp.Key);
+                        enabledFilters.Add(placeFilter.Key);
                     }
                 }
             }

@@ -30,17 +30,17 @@ namespace PriveNo.Shared.Controllers
         public void LoadCachedNewsList()
         {
             List<INews> newsList = GetCachedNewsList();
-            DispatchScheduleUpdatedEvent(newsList);
+            DispatchNewsListUpdatedEvent(newsList);
         }
 
         public void LoadNewsList()
         {
-            LoadAndDispatchSchedule(false);
+            LoadAndDispatchNewsList(false);
         }
 
         public void ForceLoadNewsList()
         {
-            LoadAndDispatchSchedule(true);
+            LoadAndDispatchNewsList(true);
         }
 
         protected virtual Task<List<INews>> GetRemoteNewsList(bool force)
@@ -48,11 +48,11 @@ namespace PriveNo.Shared.Controllers
             return PriveNo.Instance.ServiceFactory.NewsFetcher().Fetch(force);
         }
 
-        private void LoadAndDispatchSchedule(bool force)
+        private void LoadAndDispatchNewsList(bool force)
         {
             Task.Run(async () => {
                 List<INews> newsList = await GetRemoteNewsList(force);
-                DispatchScheduleUpdatedEvent(newsList);
+                DispatchNewsListUpdatedEvent(newsList);
             });
         }
 
@@ -61,7 +61,7 @@ namespace PriveNo.Shared.Controllers
             return new NewsTableViewModel(newsList, onNewsSelection);
         }
 
-        private void DispatchScheduleUpdatedEvent(IEnumerable<INews> newsList)
+        private void DispatchNewsListUpdatedEvent(IEnumerable<INews> newsList)
         {
             PlatformController.ModelUpdated(GetTableViewModel(newsList, NewsSelected));
         }

@@ -112,7 +112,7 @@ namespace PriveNo.Shared.Controllers
         public void SortingButtonPressed()
         {
             LFString title = new LFString("Filtrer par");
-            LFString negatif = new LFString("Annuler");
+            LFString cancel = new LFString("Annuler");
             Tuple<ILFString, Action>[] buttons =
             {
                  new Tuple<ILFString, Action>(new LFString("Date"), SetFilterTypeToDate),
@@ -121,7 +121,7 @@ namespace PriveNo.Shared.Controllers
                  new Tuple<ILFString, Action>(new LFString("Gratuit"), SetFilterTypeToFree),
                  new Tuple<ILFString, Action>(new LFString("Favoris"), SetFilterTypeToFavorite)
             };
-            var model = new AlertControllerTheme(title, negatif, buttons);
+            var model = new AlertControllerTheme(title, cancel, buttons);
             PlatformController.ShowFilterAlertController(model);
         }
 

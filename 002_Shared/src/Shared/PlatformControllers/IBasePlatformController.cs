@@ -8,11 +8,11 @@ namespace PriveNo.Shared.PlatformControllers
     {
         void Vibrate();
         void ShowAlert(string message, Action callback = null);
-        void ShowAlert(string titre, string message, Action callback = null);
+        void ShowAlert(string title, string message, Action callback = null);
         void ShowAlert(ILFString message, Action callback = null);
-        void ShowAlert(ILFString titre, ILFString message, Action callback = null);
+        void ShowAlert(ILFString title, ILFString message, Action callback = null);
         void OpenUrl(string url, ITopBarTheme theme, string customCss = null);
-        void OpenHtml(string htmlFile);
+        void OpenHtml(string html);
         void NavigateBack();
         void CloseApp();
     }

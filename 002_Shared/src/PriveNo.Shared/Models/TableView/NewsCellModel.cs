@@ -41,7 +41,7 @@ namespace PriveNo.Shared.Models.TableView
             LinkHintImageTheme = new LFImageViewTheme(LFTheme.Instance.ImageSet.LinkHint, LFImageScaleType.ScaleToFit);
             LinkHintImageTheme.SetHidden(string.IsNullOrEmpty(news.Link));
 
-            this.OnSelection = ActionTrigged;
+            this.OnSelection = ActionTriggered;
 
             OnNewsSelection = onSelection;
             this.News = news;
@@ -60,6 +60,6 @@ namespace PriveNo.Shared.Models.TableView
 
         public bool HasLink() => !string.IsNullOrEmpty(this.News.Link);
 
-        private void ActionTrigged() => this.OnNewsSelection?.Invoke(this.News);
+        private void ActionTriggered() => this.OnNewsSelection?.Invoke(this.News);
     }
 }

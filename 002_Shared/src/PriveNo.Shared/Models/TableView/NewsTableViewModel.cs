@@ -6,12 +6,12 @@ namespace PriveNo.Shared.Models.TableView
 {
     public class NewsTableViewModel : LFTableModel
     {
-        public NewsTableViewModel(IEnumerable<INews> newsList, Action<INews> showSelected)
+        public NewsTableViewModel(IEnumerable<INews> newsList, Action<INews> newsSelected)
         {
             newsList = newsList.OrderByDescending(key => key.FirstPublicationDateTime).ToList();
             List<LFTableSectionModel> sectionModels = new()
             {
-                new NewsTableViewSectionModel(newsList, showSelected)
+                new NewsTableViewSectionModel(newsList, newsSelected)
             };
             Sections = sectionModels.ToArray();
         }

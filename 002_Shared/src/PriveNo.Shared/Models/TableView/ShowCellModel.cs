@@ -18,14 +18,14 @@ namespace PriveNo.Shared.Models.TableView
         {
             this.Show = show;
             this.OnShowSelection = onSelection;
-            this.OnSelection = new Action(this.ActionTrigged);
+            this.OnSelection = this.ActionTriggered;
 
             this.BackgroundColor = LFColor.White;
             this.Overlay = new WidgetTheme(new LFColor(255, 255, 255, 160));
             this.Overlay.SetHidden(!this.Show.IsDone);
         }
 
-        private void ActionTrigged()
+        private void ActionTriggered()
         {
             OnShowSelection?.Invoke(this.Show);
         }

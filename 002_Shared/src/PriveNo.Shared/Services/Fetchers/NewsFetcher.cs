@@ -18,13 +18,13 @@ namespace PriveNo.Shared.Services.Fetchers
 
         protected override List<INews> ParseResponse(string serializedResponse)
         {
-            var jsonPlaces = Deserializer.DeserializeList<JsonNews>(serializedResponse);
-            var petitPlaces = new List<INews>();
-            foreach (var jsonPlace in jsonPlaces)
+            var jsonNewsList = Deserializer.DeserializeList<JsonNews>(serializedResponse);
+            var newsList = new List<INews>();
+            foreach (var jsonNews in jsonNewsList)
             {
-                petitPlaces.Add(new News(jsonPlace));
+                newsList.Add(new News(jsonNews));
             }
-            return petitPlaces;
+            return newsList;
         }
 
         protected override string Path()

@@ -19,12 +19,12 @@ namespace PriveNo.Shared.Services.Fetchers
         protected override List<IPlace> ParseResponse(string serializedResponse)
         {
             var jsonPlaces = Deserializer.DeserializeList<JsonPlace>(serializedResponse);
-            var petitPlaces = new List<IPlace>();
+            var places = new List<IPlace>();
             foreach (var jsonPlace in jsonPlaces)
             {
-                petitPlaces.Add(new PrismicPlace(jsonPlace));
+                places.Add(new PrismicPlace(jsonPlace));
             }
-            return petitPlaces;
+            return places;
         }
 
         protected override string Path()

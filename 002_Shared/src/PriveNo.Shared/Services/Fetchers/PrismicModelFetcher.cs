@@ -37,18 +37,18 @@ namespace PriveNo.Shared.Services.Fetchers
         {
             if (CacheService.Exists())
             {
-                var stringPlacesWrapper = CacheService.GetAsString();
-                if (!string.IsNullOrEmpty(stringPlacesWrapper))
+                var serializedResponse = CacheService.GetAsString();
+                if (!string.IsNullOrEmpty(serializedResponse))
                 {
-                    return ParseResponse(stringPlacesWrapper);
+                    return ParseResponse(serializedResponse);
                 }
             }
 
             if (!string.IsNullOrEmpty(GetLocalFilePath()))
             {
-                var stringPlacesWrapper = File.ReadAllText(GetLocalFilePath());
+                var serializedResponse = File.ReadAllText(GetLocalFilePath());
 
-                return ParseResponse(stringPlacesWrapper);
+                return ParseResponse(serializedResponse);
             }
 
             return new List<T>();
@@ -67,9 +67,9 @@ namespace PriveNo.Shared.Services.Fetchers
                 return FetchCache();
             }
 
-            var stringPlacesWrapper = await remoteResponse.ReadAsStringAsync();
+            var serializedResponse = await remoteResponse.ReadAsStringAsync();
 
-            return ParseResponse(stringPlacesWrapper);
+            return ParseResponse(serializedResponse);
         }
     }
 }
