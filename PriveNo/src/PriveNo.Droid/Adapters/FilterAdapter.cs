@@ -41,21 +41,21 @@ namespace PriveNo.Droid.Adapters
 
 		public override View GetView(int position, View convertView, ViewGroup parent)
 		{
-			var place = this[position];
+			var filter = this[position];
 			
 			var view = ParentActivity.LayoutInflater.Inflate(Resource.Layout.FilterCellLayout, null);
 
 			var pinImageView = view.FindViewById<ImageView>(Resource.Id.filterCellImageView);
-			pinImageView.SetImageBitmap(Views.MapPinBitmap.CreateBitmap(place.Item1, ""));
+			pinImageView.SetImageBitmap(Views.MapPinBitmap.CreateBitmap(filter.Item1, ""));
 
 			var placeLabel = view.FindViewById<TextView>(Resource.Id.filterCellTextView);
-			placeLabel.Text = LFTheme.Instance.Dictionary.GetNameForPlaceType(place.Item1).Value;
+			placeLabel.Text = LFTheme.Instance.Dictionary.GetNameForPlaceType(filter.Item1).Value;
 			placeLabel.SetTextColor(LFColor.Black.Color);
 
 			var placeSwitch = view.FindViewById<Switch>(Resource.Id.filterCellSwitch);
-			placeSwitch.Checked = place.Item2;
+			placeSwitch.Checked = filter.Item2;
 			placeSwitch.SetTextColor(LFColor.Black.Color);
-			placeSwitch.CheckedChange += (sender, e) => { OnToggle?.Invoke(place.Item1); };
+			placeSwitch.CheckedChange += (sender, e) => { OnToggle?.Invoke(filter.Item1); };
 
 
 			return view;
