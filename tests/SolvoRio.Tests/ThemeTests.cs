@@ -22,4 +22,10 @@ public class ThemeTests
         view.SetTheme(null);
         Assert.Null(new LFImageData(null).Bitmap(1));
     }
+
+    [Fact]
+    public void BoldItalicFontIsBold()
+    {
+        Assert.Equal("RobotoCondensed-BoldItalic", new SolvoRio.Shared.Theme.AppFontCatalogue().BoldItalicFontOfSize(12).FileName);
+    }
 }

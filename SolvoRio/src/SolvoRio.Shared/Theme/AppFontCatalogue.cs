@@ -8,7 +8,7 @@ namespace SolvoRio.Shared.Theme
 	{
 		public override ILFFont BoldFontOfSize(float size) => new RobotoCondensedBold(size);
 
-		public override ILFFont BoldItalicFontOfSize(float size) => new RobotoCondensedItalic(size);
+		public override ILFFont BoldItalicFontOfSize(float size) => new RobotoCondensedBoldItalic(size);
 
 		public override ILFFont LightFontOfSize(float size) => new RobotoCondensedLight(size);
 
