@@ -62,6 +62,8 @@ namespace Android.Graphics
             return null;
         }
 
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options options) => DecodeByteArray(data, offset, length);
+
         public static Bitmap DecodeStream(Stream stream)
         {
             using var memory = new MemoryStream();

@@ -61,6 +61,7 @@ namespace Android.Views
         public void SetPadding(int left, int top, int right, int bottom) { }
         public void SetLayerType(LayerType layerType, Paint paint) { }
         public void Invalidate() { }
+        public void RequestLayout() { }
 
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { }

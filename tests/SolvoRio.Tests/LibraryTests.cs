@@ -84,7 +84,7 @@ public class LibraryTests
         public string URL { get; init; }
     }
 
-    private static (HttpListener, string) Listen(Func<HttpListenerRequest, string> answer)
+    internal static (HttpListener, string) Listen(Func<HttpListenerRequest, string> answer)
     {
         var url = $"http://127.0.0.1:{TestApp.FreePort()}";
         var listener = new HttpListener();
@@ -95,8 +95,11 @@ public class LibraryTests
             while (listener.IsListening)
             {
                 var context = await listener.GetContextAsync();
-                await context.Response.OutputStream.WriteAsync(System.Text.Encoding.UTF8.GetBytes(answer(context.Request)));
-                context.Response.Close();
+                _ = Task.Run(async () =>
+                {
+                    await context.Response.OutputStream.WriteAsync(System.Text.Encoding.UTF8.GetBytes(answer(context.Request)));
+                    context.Response.Close();
+                });
             }
         });
         return (listener, url);

@@ -2,6 +2,9 @@ using System.Reflection;
 using Android.App;
 using Android.Content;
 using PriveNo.Droid.Activities;
+using PriveNo.Droid.Views;
+using PriveNo.Shared.Theme;
+using PriveNo.Shared.Theme.Widgets;
 
 namespace SolvoRio.Tests;
 
@@ -65,6 +68,33 @@ public class PagesTests
         var restored = phone.Execute("wait");
         Assert.Contains("#topBarBackButton", restored);
         Assert.Contains("web: https://festival.example/", restored);
+
+        // opened with the caller's own top bar and style
+        Host.Run(() => ((BaseActivity)Host.Top).OpenUrl("https://festival.example/billets", new TopBarTheme(() => { }, LFImage.None, new LFString("Billets")), "p { color: red; }"));
+        Assert.Contains("#topBarTitle \"Billets\"", phone.Execute("wait"));
+        Assert.Equal("p { color: red; }", Host.Top.Intent.GetStringExtra("CUSTOMCSS_EXTRA_KEY"));
+    }
+
+    [Fact]
+    public void RemoteImage_AViewShowsTheLastImageAskedFor_NotASlowerEarlierOne()
+    {
+        var phone = TestApp.Restart();
+        using var slow = new ManualResetEventSlim();
+        var (listener, url) = LibraryTests.Listen(request => { if (request.Url.AbsolutePath == "/old.png") slow.Wait(); return request.Url.AbsolutePath; });
+        using (listener)
+        {
+            var view = new LFImageView(Host.Top);
+            Host.Run(() =>
+            {
+                view.SetTheme(new LFRemoteImageViewTheme(url + "/old.png"));
+                view.SetTheme(new LFRemoteImageViewTheme(url + "/new.png"));
+            });
+            string Shown() => view.Image is LFImageData data ? new StreamReader(data.GetStream()).ReadToEnd() : null;
+            Assert.True(SpinWait.SpinUntil(() => Shown() == "/new.png", TimeSpan.FromSeconds(10)));
+            slow.Set();
+            phone.Wait();
+            Assert.Equal("/new.png", Shown());
+        }
     }
 
     [Fact]

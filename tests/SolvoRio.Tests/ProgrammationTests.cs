@@ -8,6 +8,7 @@ public class ProgrammationTests
     public ProgrammationTests()
     {
         PrismicTests.Festival();
+        TestApp.Documents("artists", PrismicTests.Artists.Replace("'social_medias':[]}},{'id':'a2'", "'social_medias':[{'url':{'url':'https://www.youtube.com/watch?v=aLaCl41r'}}]}},{'id':'a2'"));
         TestApp.Documents("shows", PrismicTests.Shows.TrimEnd(']') + ",{'id':'s3','type':'show','data':{'title':[{'text':'Zébulon'}],'artist':{'id':'a2'},'place':{'id':'p1'},'date':'2030-07-10T22:00:00','ticket':{'url':'https://billets.example/z'},'is_full':true}}]");
         Phone = TestApp.Restart();
         Phone.Execute("tap PROGRAMMATION");
@@ -46,6 +47,7 @@ public class ProgrammationTests
         var detail = Phone.Execute("tap Alaclair Ensemble");
         Assert.Equal(new[] { "Alaclair Ensemble", "Hip-hop", "Mardi 9 juillet 2030", "21h00", "Scène Loto", "Localiser", "Billetterie" },
             TestApp.Texts(detail, "scheduleDetailName", "scheduleDetailType", "scheduleDetailDate", "scheduleDetailTime", "scheduleDetailPlace", "scheduleDetailMapButton", "scheduleDetailTicketButton"));
+        Assert.Contains("web: <html><head><style type=\"text/css\">body {background-color: transparent;", detail);
         Assert.Contains("WebView #webActivityWebView web: https://billets.example/alaclair", Phone.Execute("tap Billetterie"));
         Phone.Execute("back");
         Phone.Execute("back");

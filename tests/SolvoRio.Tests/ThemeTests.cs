@@ -24,8 +24,16 @@ public class ThemeTests
     }
 
     [Fact]
-    public void BoldItalicFontIsBold()
+    public void EqualColorsHashAlike_BoldItalicFontIsBold_AThemeWithoutUnderlineClearsIt()
     {
+        Assert.Equal(new LFColor(232, 188, 32).GetHashCode(), LFColor.FromHex(0xE8BC20).GetHashCode());
         Assert.Equal("RobotoCondensed-BoldItalic", new SolvoRio.Shared.Theme.AppFontCatalogue().BoldItalicFontOfSize(12).FileName);
+
+        var (label, button) = (new LFTextView(null), new LFButton(null));
+        label.SetTheme(new LFLabelTheme { Underline = true });
+        label.SetTheme(new LFLabelTheme());
+        button.SetTheme(new LFButtonTheme { Underline = true });
+        button.SetTheme(new LFButtonTheme());
+        Assert.Equal(0, (int)(label.PaintFlags | button.PaintFlags));
     }
 }

@@ -4,6 +4,7 @@ using Android.Content;
 using PriveNo.Shared.PlatformControllers;
 using PriveNo.Shared.Theme;
 using PriveNo.Shared.Theme.App;
+using PriveNo.Shared.Theme.Pages;
 using PriveNo.Shared.Theme.Widgets;
 using Vibrator = Android.OS.Vibrator;
 
@@ -25,8 +26,8 @@ namespace PriveNo.Droid.Controllers
 					() => Activities.WebActivity.StartActivityWithUrl(
 						ParentActivity,
 						url,
-                        LFTheme.Instance.GetTopBarPageTheme(),
-                        null));
+                        new TopBarPageTheme(theme, LFTheme.Instance.GetFooterTheme()),
+                        customCSS));
 			
 		}
 		

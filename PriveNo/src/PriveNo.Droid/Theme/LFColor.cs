@@ -69,7 +69,7 @@ namespace PriveNo.Shared.Theme
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(this.Alpha, this.R, this.G, this.B);
         }
 
         public override bool Equals(object obj)

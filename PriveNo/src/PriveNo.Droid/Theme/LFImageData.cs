@@ -43,7 +43,7 @@ namespace PriveNo.Shared.Theme
                     {
                         InScaled = false
                     };
-                    var bitmap = BitmapFactory.DecodeByteArray(this.Data, 0, this.Data.Length);
+                    var bitmap = BitmapFactory.DecodeByteArray(this.Data, 0, this.Data.Length, options);
                     bitmap = Android.Graphics.Bitmap.CreateScaledBitmap(bitmap, bitmap.Width / 5, bitmap.Height / 5, false);
                     return new BitmapDrawable(LFSettings.Instance.ApplicationContext.Resources, bitmap);
                 }

@@ -22,6 +22,7 @@ namespace PriveNo.Droid.Views
 
         public ILFImage Image { get; private set; }
         bool ShouldBeSquare { get; set; }
+        string RemoteUrl { get; set; }
 
         public LFImageView(Context context)
             : base(context)
@@ -50,6 +51,7 @@ namespace PriveNo.Droid.Views
         public void MakeSquare()
         {
             ShouldBeSquare = true;
+            RequestLayout();
             Invalidate();
         }
 
@@ -140,6 +142,7 @@ namespace PriveNo.Droid.Views
 
         public void SetRemoteImageWithRoundCorners(string url, ILFImage placeholder = null)
         {
+            RemoteUrl = url;
             ImageFetcher imageFetcher = new ImageFetcher(new CacheServiceBuilder());
 
             if (placeholder != null)
@@ -157,7 +160,7 @@ namespace PriveNo.Droid.Views
                 Task.Run(async () =>
                 {
                     var image = await imageFetcher.Fetch(url, (cachedImage == null || cachedImage.IsEmpty()));
-                    if (!image.IsEmpty())
+                    if (!image.IsEmpty() && RemoteUrl == url)
                     {
                         SetImageWithRoundCorners(image);
                     }
@@ -176,6 +179,7 @@ namespace PriveNo.Droid.Views
 
         void SetRemoteImage(string url, ILFImage placeholder = null, bool useSmallBitmap = false)
         {
+            RemoteUrl = url;
             SetImage(placeholder);
 
             if (!string.IsNullOrEmpty(url))
@@ -187,13 +191,14 @@ namespace PriveNo.Droid.Views
                     var cachedImage = imageFetcher.FetchCache(url);
                     if (cachedImage != null && !cachedImage.IsEmpty())
                     {
-                        SetImage(cachedImage, useSmallBitmap);
+                        if (RemoteUrl == url)
+                            SetImage(cachedImage, useSmallBitmap);
                     }
                     else
                     {
                         var image = await imageFetcher.Fetch(url, true);
 
-                        if (!image.IsEmpty())
+                        if (!image.IsEmpty() && RemoteUrl == url)
                         {
                             SetImage(image, useSmallBitmap);
                         }

@@ -76,6 +76,10 @@ namespace PriveNo.Droid.Views
                 {
                     PaintFlags |= PaintFlags.UnderlineText;
                 }
+                else
+                {
+                    PaintFlags &= ~PaintFlags.UnderlineText;
+                }
 
                 SetHidden(theme.Hidden);
 

@@ -50,7 +50,7 @@ namespace PriveNo.Droid.Views
 
 		private void LoadPreview()
 		{
-			string source = "<html><head><style type=" + "\"text / css\"" + ">body " + "{background - color: transparent;color: black;}" + "</style></head><body style=\"margin:0\"><iframe width=\"100%\" height=\"100%\" src=\"https://www.youtube.com/embed/" + VideoId + "\" frameborder=\"0\" allow=\"accelerometer; clipboard-write; encrypted-media;\" allowfullscreen></iframe></body></html>";
+			string source = "<html><head><style type=" + "\"text/css\"" + ">body " + "{background-color: transparent;color: black;}" + "</style></head><body style=\"margin:0\"><iframe width=\"100%\" height=\"100%\" src=\"https://www.youtube.com/embed/" + VideoId + "\" frameborder=\"0\" allow=\"accelerometer; clipboard-write; encrypted-media;\" allowfullscreen></iframe></body></html>";
 			LoadData(
 				source,
 				"text/html", 
